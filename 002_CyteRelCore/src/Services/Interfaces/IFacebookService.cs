@@ -1,0 +1,10 @@
+namespace CyteRel.Core.Services.Interfaces
+{
+	public interface IFacebookService
+	{
+		/// <summary>
+		/// Only sign-out is exposed here.
+		/// </summary>
+		void LogOut();
+	}
+}

@@ -1,0 +1,21 @@
+using Plugin.FirebaseStorage;
+using System;
+using System.Threading.Tasks;
+
+namespace CyteRel.Core.Services.Interfaces
+{
+	public interface IStorageService
+	{
+		Task<Uri> UploadProfilePicture(string filePath);
+
+		/// <summary>
+		/// This overload takes image bytes already in memory instead of a file path.
+		/// </summary>
+		Task<Uri> UploadProfilePicture(byte[] byteArray);
+
+		/// <summary>
+		/// Returns references to both uploaded files, the compressed video and the thumbnail.
+		/// </summary>
+		Task<(IStorageReference storageRefVideoCompressed, IStorageReference storageRefThumbnail)> UploadPostMedia(string postId, string videoPath, byte[] thumbnailByteArray);
+	}
+}

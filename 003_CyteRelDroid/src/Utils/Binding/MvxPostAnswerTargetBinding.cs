@@ -1,0 +1,51 @@
+using System;
+using Android.Graphics;
+using Android.Text;
+using Android.Text.Style;
+using AndroidX.AppCompat.Widget;
+using AndroidX.Core.Content;
+using MvvmCross.Platforms.Android.Binding.Target;
+
+namespace CyteRel.Droid.Utils.Binding
+{
+    public class MvxPostAnswerTargetBinding: MvxAndroidTargetBinding
+    {
+        public MvxPostAnswerTargetBinding(object target) : base(target)
+        {
+        }
+
+        public override Type TargetType => typeof(string);
+
+        /// <summary>
+        /// Colours the text from index 3 up to the first bullet character in the htt_light_blue
+        /// colour.
+        /// </summary>
+        protected override void SetValueImpl(object target, object value)
+        {
+            if(value is string postAnswer)
+            {
+                if(target is AppCompatTextView textView)
+                {
+                    // The text must contain a bullet at index 3 or later, or SetSpan throws for a
+                    // bad range.
+                    var startIndex = postAnswer.IndexOf("•");
+
+                    var span = new SpannableString(postAnswer);
+
+                    var destColor = ContextCompat.GetColor(textView.Context, Resource.Color.htt_light_blue);
+                    // Rebuilding from RGB drops the alpha of the resource colour, so the span is
+                    // always opaque.
+                    var R = Color.GetRedComponent(destColor);
+                    var G = Color.GetGreenComponent(destColor);
+                    var B = Color.GetBlueComponent(destColor);
+
+                    var color = new ForegroundColorSpan(Color.Rgb(R, G, B));
+                    span.SetSpan(color, 3, startIndex, SpanTypes.ExclusiveExclusive);
+
+                    textView.TextFormatted = span;
+                    textView.MovementMethod = new Android.Text.Method.LinkMovementMethod();
+                }
+            }
+        }
+    }
+}
