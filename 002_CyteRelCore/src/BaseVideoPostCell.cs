@@ -143,7 +143,7 @@ namespace CyteRel.Core
             };
             // The counts sent are the values after the change, for example a post at 4 favorites
             // reports 5 when favorited.
-            AnalyticsHelper.TrackEvent(IsFavorite ? EAnalyticsEvent.Favorite_Post : EAnalyticsEvent.Unfavorite_Post, dict);
+            AnalyticsHelper.TrackEvent(IsFavorite ? EAnalyticsEvent.Post_Favorite_Added : EAnalyticsEvent.Post_Favorite_Removed, dict);
 
             var identifyDict = new Segment.Model.Traits
             {
@@ -169,7 +169,7 @@ namespace CyteRel.Core
                 {AnalyticsTags.AmountOfLikesOnPost, Post.LikesCount},
                 {AnalyticsTags.AmountOfLikesForUser, AuthUser.Instance.User.LikesCount},
             };
-            AnalyticsHelper.TrackEvent(IsLiked ? EAnalyticsEvent.Like_Post : EAnalyticsEvent.Unlike_Post, dict);
+            AnalyticsHelper.TrackEvent(IsLiked ? EAnalyticsEvent.Post_Like_Added : EAnalyticsEvent.Post_Like_Removed, dict);
             
             var identifyDict = new Segment.Model.Traits
             {

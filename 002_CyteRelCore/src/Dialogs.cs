@@ -108,7 +108,7 @@ namespace CyteRel.Core
 			UserDialogs.Instance.ActionSheet(config);
 		}
 
-        public static void ShowSuccessToast(bool success, string message, float duration, Action action = null, string actionText = null)
+        public static void ShowSuccessToast(bool success, string message, float duration = 2f, Action action = null, string actionText = null)
         {
             // Despite the name, success only picks the colour: BtnCorrect when true, BtnIncorrect
             // when false.

@@ -24,11 +24,11 @@ namespace CyteRel.Core
         /// The returned snapshot is the paging cursor. Pass it to GetMorePosts to fetch the next
         /// page.
         /// </summary>
-        Task<(List<HTTVideoPost> videoPosts, IDocumentSnapshot document)> GetInitialPosts(long amount);
+        Task<(List<HTTVideoPost> list, IDocumentSnapshot lastInResult)> GetInitialPosts(long amount);
         /// <summary>
         /// document must be the snapshot returned by the previous page call.
         /// </summary>
-        Task<(List<HTTVideoPost> videoPosts, IDocumentSnapshot document)> GetMorePosts(IDocumentSnapshot document, long amount);
+        Task<(List<HTTVideoPost> list, IDocumentSnapshot lastInResult)> GetMorePosts(IDocumentSnapshot document, long amount);
 
         #endregion
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using CyteRel.Core.Custom.ActionSheets;
 using CyteRel.Core.ViewModels.Custom.Items;
 using MvvmCross.Navigation;
 
@@ -23,11 +24,12 @@ namespace CyteRel.Core.Helpers
         public static async Task ShowActionSheet(IMvxNavigationService navigationService, List<ActionSheetItem> actions, string title, string message=null, 
             Action<object> cancelAction = null, string cancelButtonText = null)
         {
-            var param = new ActionSheetItemsParameters(actions, title, message, cancelAction, cancelButtonText);
+            var param = new VideoPostMoreActionSheetParameter(title, message, actions,
+                cancelAction == null ? (Action)null : () => cancelAction(null));
                         
             // The task completes when navigation returns; the caller does not receive which item
             // was chosen, because each item carries its own callback.
-            await navigationService.Navigate<ActionSheetItemsViewModel, ActionSheetItemsParameters>(param);
+            await navigationService.Navigate<VideoPostMoreActionSheet, VideoPostMoreActionSheetParameter>(param);
         }
     }
 }

@@ -14,8 +14,8 @@ namespace CyteRel.Core.Services.Interfaces
 		Task<Uri> UploadProfilePicture(byte[] byteArray);
 
 		/// <summary>
-		/// Returns references to both uploaded files, the compressed video and the thumbnail.
+		/// Returns references to both uploaded files, the thumbnail and the compressed video.
 		/// </summary>
-		Task<(IStorageReference storageRefVideoCompressed, IStorageReference storageRefThumbnail)> UploadPostMedia(string postId, string videoPath, byte[] thumbnailByteArray);
+		Task<(IStorageReference thumbnailReference, IStorageReference filePathReference)> UploadPostMedia(string postId, string videoPath, byte[] thumbnailByteArray);
 	}
 }

@@ -124,7 +124,7 @@ namespace CyteRel.Core.ViewModels.Tabs
             await RaisePropertyChanged(nameof(IsNoNotificationsLabelVisible));
 
             // A null cursor requests the first page.
-            _notifs = await _network.GetNotifications(FetchInitialAmount, lastNotificationPosted: null);
+            _notifs = await _network.GetNotifications(FetchInitialAmount, startAfterAnswer: null);
 
             if (pullToRefresh)
             {

@@ -70,7 +70,7 @@ namespace CyteRel.Core.ViewModels.Tabs.Record.ViewModels
                 AnalyticsHelper.TrackEvent(EAnalyticsEvent.Go_To_Add_Post_Info);
 
                 //Navigate
-                var param = new PostInfoViewModelParameter(VideoPath,false, duration: (int)_recordDuration.Value.TotalSeconds);
+                var param = new PostInfoViewModelParameter(VideoPath,false, videoDurationInSeconds: (int)_recordDuration.Value.TotalSeconds);
                 await _navigation.Navigate<PostInfoViewModel, PostInfoViewModelParameter>(param, PresentationHints.PresentInModal);
             }));
 
