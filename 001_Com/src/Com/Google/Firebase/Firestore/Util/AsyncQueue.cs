@@ -1,0 +1,24 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Google.Firebase.Firestore.Util {
+	[global::Android.Runtime.Register ("com/google/firebase/firestore/util/AsyncQueue", DoNotGenerateAcw=true)]
+	public partial class AsyncQueue : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/google/firebase/firestore/util/AsyncQueue", typeof (AsyncQueue));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected AsyncQueue (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
