@@ -93,7 +93,7 @@ namespace Firebase.Firestore {
 				__args [1] = new JniArgumentValue ((object) code == null ? IntPtr.Zero : ((global::Java.Lang.Object) code).Handle);
 				// A null cause is sent as a Java null, so the exception then carries no chained
 				// cause.
-				__args [2] = new JniArgumentValue ((object) cause == null ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+				__args [2] = new JniArgumentValue ((object) cause == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) cause).Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Lcom/google/firebase/firestore/FirebaseFirestoreException$Code;Ljava/lang/Throwable;)V", ((object) this).GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;Lcom/google/firebase/firestore/FirebaseFirestoreException$Code;Ljava/lang/Throwable;)V", this, __args);

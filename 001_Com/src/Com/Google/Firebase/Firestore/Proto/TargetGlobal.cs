@@ -74,7 +74,7 @@ namespace Com.Google.Firebase.Firestore.Proto {
 		{
 		}
 
-		public static global::Com.Google.Firebase.Firestore.Proto.TargetGlobal DefaultInstance {
+		public static unsafe global::Com.Google.Firebase.Firestore.Proto.TargetGlobal DefaultInstance {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.firebase.firestore.proto']/class[@name='TargetGlobal']/method[@name='getDefaultInstance' and count(parameter)=0]"
 			[Register ("getDefaultInstance", "()Lcom/google/firebase/firestore/proto/TargetGlobal;", "")]
 			get {
@@ -89,7 +89,7 @@ namespace Com.Google.Firebase.Firestore.Proto {
 		/// Check this before relying on LastRemoteSnapshotVersion, since the getter alone cannot
 		/// tell an unset field from a set one.
 		/// </summary>
-		public bool HasLastRemoteSnapshotVersion {
+		public unsafe bool HasLastRemoteSnapshotVersion {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.firebase.firestore.proto']/class[@name='TargetGlobal']/method[@name='hasLastRemoteSnapshotVersion' and count(parameter)=0]"
 			[Register ("hasLastRemoteSnapshotVersion", "()Z", "")]
 			get {
@@ -101,7 +101,7 @@ namespace Com.Google.Firebase.Firestore.Proto {
 		/// This is a Java long (JNI signature J), so it maps to a 64-bit managed long. The other
 		/// counters are 32-bit ints.
 		/// </summary>
-		public long HighestListenSequenceNumber {
+		public unsafe long HighestListenSequenceNumber {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.firebase.firestore.proto']/class[@name='TargetGlobal']/method[@name='getHighestListenSequenceNumber' and count(parameter)=0]"
 			[Register ("getHighestListenSequenceNumber", "()J", "")]
 			get {
@@ -109,7 +109,7 @@ namespace Com.Google.Firebase.Firestore.Proto {
 			}
 		}
 
-		public int HighestTargetId {
+		public unsafe int HighestTargetId {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.firebase.firestore.proto']/class[@name='TargetGlobal']/method[@name='getHighestTargetId' and count(parameter)=0]"
 			[Register ("getHighestTargetId", "()I", "")]
 			get {
@@ -117,7 +117,7 @@ namespace Com.Google.Firebase.Firestore.Proto {
 			}
 		}
 
-		public global::Google.Protobuf.Timestamp LastRemoteSnapshotVersion {
+		public unsafe global::Google.Protobuf.Timestamp LastRemoteSnapshotVersion {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.firebase.firestore.proto']/class[@name='TargetGlobal']/method[@name='getLastRemoteSnapshotVersion' and count(parameter)=0]"
 			[Register ("getLastRemoteSnapshotVersion", "()Lcom/google/protobuf/Timestamp;", "")]
 			get {
@@ -130,7 +130,7 @@ namespace Com.Google.Firebase.Firestore.Proto {
 		/// <summary>
 		/// The byte length this message would occupy when written, as computed on the Java side.
 		/// </summary>
-		public override int SerializedSize {
+		public override unsafe int SerializedSize {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.firebase.firestore.proto']/class[@name='TargetGlobal']/method[@name='getSerializedSize' and count(parameter)=0]"
 			[Register ("getSerializedSize", "()I", "")]
 			get {
@@ -138,7 +138,7 @@ namespace Com.Google.Firebase.Firestore.Proto {
 			}
 		}
 
-		public int TargetCount {
+		public unsafe int TargetCount {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.firebase.firestore.proto']/class[@name='TargetGlobal']/method[@name='getTargetCount' and count(parameter)=0]"
 			[Register ("getTargetCount", "()I", "")]
 			get {
@@ -469,7 +469,7 @@ namespace Com.Google.Firebase.Firestore.Proto {
 			/// This reflects the builder's current state, so it changes as setters, merges and
 			/// clears are applied.
 			/// </summary>
-			public bool HasLastRemoteSnapshotVersion {
+			public unsafe bool HasLastRemoteSnapshotVersion {
 				// Metadata.xml XPath method reference: path="/api/package[@name='com.google.firebase.firestore.proto']/class[@name='TargetGlobal.Builder']/method[@name='hasLastRemoteSnapshotVersion' and count(parameter)=0]"
 				[Register ("hasLastRemoteSnapshotVersion", "()Z", "")]
 				get {
@@ -477,7 +477,7 @@ namespace Com.Google.Firebase.Firestore.Proto {
 				}
 			}
 
-			public long HighestListenSequenceNumber {
+			public unsafe long HighestListenSequenceNumber {
 				// Metadata.xml XPath method reference: path="/api/package[@name='com.google.firebase.firestore.proto']/class[@name='TargetGlobal.Builder']/method[@name='getHighestListenSequenceNumber' and count(parameter)=0]"
 				[Register ("getHighestListenSequenceNumber", "()J", "")]
 				get {
@@ -485,7 +485,7 @@ namespace Com.Google.Firebase.Firestore.Proto {
 				}
 			}
 
-			public int HighestTargetId {
+			public unsafe int HighestTargetId {
 				// Metadata.xml XPath method reference: path="/api/package[@name='com.google.firebase.firestore.proto']/class[@name='TargetGlobal.Builder']/method[@name='getHighestTargetId' and count(parameter)=0]"
 				[Register ("getHighestTargetId", "()I", "")]
 				get {
@@ -493,7 +493,7 @@ namespace Com.Google.Firebase.Firestore.Proto {
 				}
 			}
 
-			public global::Google.Protobuf.Timestamp LastRemoteSnapshotVersion {
+			public unsafe global::Google.Protobuf.Timestamp LastRemoteSnapshotVersion {
 				// Metadata.xml XPath method reference: path="/api/package[@name='com.google.firebase.firestore.proto']/class[@name='TargetGlobal.Builder']/method[@name='getLastRemoteSnapshotVersion' and count(parameter)=0]"
 				[Register ("getLastRemoteSnapshotVersion", "()Lcom/google/protobuf/Timestamp;", "")]
 				get {
@@ -501,7 +501,7 @@ namespace Com.Google.Firebase.Firestore.Proto {
 				}
 			}
 
-			public int TargetCount {
+			public unsafe int TargetCount {
 				// Metadata.xml XPath method reference: path="/api/package[@name='com.google.firebase.firestore.proto']/class[@name='TargetGlobal.Builder']/method[@name='getTargetCount' and count(parameter)=0]"
 				[Register ("getTargetCount", "()I", "")]
 				get {

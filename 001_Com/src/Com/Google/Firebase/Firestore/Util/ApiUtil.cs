@@ -59,7 +59,7 @@ namespace Com.Google.Firebase.Firestore.Util {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_message);
-				__args [1] = new JniArgumentValue ((cause == null) ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+				__args [1] = new JniArgumentValue ((cause == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) cause).Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 				// The error is only created and returned, never thrown here, so the caller must
 				// throw it.

@@ -24,27 +24,27 @@ namespace Com.Google.Firebase.Firestore.Model.Mutation {
 		{
 		}
 
-		public MutationBatch Batch {
+		public unsafe MutationBatch Batch {
 			[Register ("getBatch", "()Lcom/google/firebase/firestore/model/mutation/MutationBatch;", "")]
 			get => GetObject<MutationBatch> (_members.InstanceMethods.InvokeAbstractObjectMethod ("getBatch.()Lcom/google/firebase/firestore/model/mutation/MutationBatch;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
-		public SnapshotVersion CommitVersion {
+		public unsafe SnapshotVersion CommitVersion {
 			[Register ("getCommitVersion", "()Lcom/google/firebase/firestore/model/SnapshotVersion;", "")]
 			get => GetObject<SnapshotVersion> (_members.InstanceMethods.InvokeAbstractObjectMethod ("getCommitVersion.()Lcom/google/firebase/firestore/model/SnapshotVersion;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
-		public global::Firebase.Database.Collection.ImmutableSortedMap DocVersions {
+		public unsafe global::Firebase.Database.Collection.ImmutableSortedMap DocVersions {
 			[Register ("getDocVersions", "()Lcom/google/firebase/database/collection/ImmutableSortedMap;", "")]
 			get => GetObject<global::Firebase.Database.Collection.ImmutableSortedMap> (_members.InstanceMethods.InvokeAbstractObjectMethod ("getDocVersions.()Lcom/google/firebase/database/collection/ImmutableSortedMap;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
-        public IList<MutationResult> MutationResults {
+        public unsafe IList<MutationResult> MutationResults {
 			[Register ("getMutationResults", "()Ljava/util/List;", "")]
 			get => JavaList<MutationResult>.FromJniHandle (_members.InstanceMethods.InvokeAbstractObjectMethod ("getMutationResults.()Ljava/util/List;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
-		public Xamarin.Protobuf.Lite.ByteString StreamToken {
+		public unsafe Xamarin.Protobuf.Lite.ByteString StreamToken {
 			[Register ("getStreamToken", "()Lcom/google/protobuf/ByteString;", "")]
 			get => GetObject<Xamarin.Protobuf.Lite.ByteString> (_members.InstanceMethods.InvokeAbstractObjectMethod ("getStreamToken.()Lcom/google/protobuf/ByteString;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
