@@ -1,0 +1,35 @@
+using System.Threading.Tasks;
+using CyteRel.Core;
+using CyteRel.Core.Services.Interfaces;
+using CyteRel.Core.ViewModels.Authentication;
+using MvvmCross;
+using MvvmCross.Plugin.Messenger;
+using Xunit;
+
+namespace CyteRel.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public async Task StartWithNobodySignedInLeadsToTheWelcomeScreen()
+        {
+            var presenter = await TestApp.Start();
+
+            Assert.IsType<WelcomeViewModel>(presenter.Top);
+            Assert.Single(presenter.ViewModels);
+            Assert.NotNull(Mvx.IoCProvider.Resolve<INetworkService>());
+            Assert.NotNull(Mvx.IoCProvider.Resolve<IStorageService>());
+            Assert.NotNull(Mvx.IoCProvider.Resolve<IMvxMessenger>());
+        }
+
+        [Fact]
+        public async Task WelcomeSignInLeadsToTheSignInScreen()
+        {
+            var presenter = await TestApp.Start();
+
+            ((WelcomeViewModel)presenter.Top).CommandLogin.Execute();
+
+            Assert.IsType<LoginViewModel>(presenter.Top);
+        }
+    }
+}
