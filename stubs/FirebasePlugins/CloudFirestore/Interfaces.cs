@@ -21,7 +21,14 @@ namespace Plugin.CloudFirestore
 
         private sealed class CloudFirestorePlugin : ICloudFirestore
         {
-            public IFirestore Instance { get; } = new InMemoryFirestore();
+            public IFirestore Instance { get; }
+
+            public CloudFirestorePlugin()
+            {
+                Instance = new InMemoryFirestore();
+                // The backend's triggers run beside the database, as they do on the server.
+                CloudFunctions.Functions.Start(Instance);
+            }
         }
     }
 
