@@ -35,6 +35,13 @@ namespace CyteRel.Core
 
         internal string _youTubeApiKey = "YOUR_YOUTUBE_API_KEY";
 
+        /// <summary>
+        /// The YouTube Data API's address, read each time a search builds its client: the setting
+        /// YOUTUBE_API_BASE_ADDRESS (an environment variable) points it at another server.
+        /// </summary>
+        internal static string YouTubeApiBaseAddress =>
+            Environment.GetEnvironmentVariable("YOUTUBE_API_BASE_ADDRESS") ?? "https://www.googleapis.com/youtube/v3/";
+
         #endregion
 
         #region Constructors
@@ -170,9 +177,8 @@ namespace CyteRel.Core
                     var result = await query.GetDocumentsAsync();
                     var posts = result.ToListOfType<HTTVideoPost>();
                     posts.ForEach(x => x.CheckLikeAndFavorite());
-                    // Last() throws when the query returns no documents, so an empty page raises
-                    // an exception inside this callback instead of returning an empty list.
-                    return (posts, result.Documents.Last());
+                    // An empty page has no last document, so the cursor is null and paging ends.
+                    return (posts, result.Documents.LastOrDefault());
                 }
             );
 
@@ -183,7 +189,7 @@ namespace CyteRel.Core
         public async Task<bool> AddPostToCollection(string collection, string postId, bool add = true)
         {
             var userId = _uid;
-            var data = new { UserId = userId, PostId = postId, TimeStamp = DateTime.Now };
+            var data = new { UserId = userId, PostId = postId, DateCreated = DateTime.Now };
             var docRef = _db.GetCollection(collection)
                 .GetDocument($"{userId}_{postId}");
 
@@ -476,7 +482,7 @@ namespace CyteRel.Core
 
                     using (var client = new HttpClient(handler))
                     {
-                        client.BaseAddress = new Uri("https://www.googleapis.com/youtube/v3/");
+                        client.BaseAddress = new Uri(YouTubeApiBaseAddress);
 
                         // The search text is escaped, and a null search becomes an empty query.
                         var response = await client.GetAsync($"search?part=snippet&type=video&q={Uri.EscapeDataString(searchText ?? string.Empty)}&key={_youTubeApiKey}");
@@ -645,7 +651,7 @@ namespace CyteRel.Core
                 {
                     // This reads the same uid as _uid.
                     var userId = CrossFirebaseAuth.Current.Instance.CurrentUser.Uid;
-                    var data = new { UserId = userId, BlockedId = blockedUserId, TimeStamp = DateTime.Now };
+                    var data = new { UserId = userId, BlockedUserId = blockedUserId, TimeStamp = DateTime.Now };
 
                     // Keying by userId_blockedUserId means a user can block the same person only
                     // once.

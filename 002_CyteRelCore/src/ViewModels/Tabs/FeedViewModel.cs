@@ -197,8 +197,8 @@ namespace CyteRel.Core.ViewModels.Tabs
             (_posts, _lastDocumentSnapshot) = await _network.GetInitialPosts(FetchInitialAmount);
 
             // An empty first page is followed by further pages of 3 from the cursor until one
-            // returns posts.
-            while (_posts.IsNullOrEmpty())
+            // returns posts or the posts run out.
+            while (_posts.IsNullOrEmpty() && _lastDocumentSnapshot != null)
                 (_posts, _lastDocumentSnapshot) = await _network.GetMorePosts(_lastDocumentSnapshot, FetchMoreAmount);
 
             Items = CreateCellItemsFor(_posts);
