@@ -118,6 +118,15 @@ namespace Java.Lang
     [Register("java/lang/Exception", DoNotGenerateAcw = true)]
     public class Exception : Throwable
     {
+        public Exception()
+        {
+        }
+
+        public Exception(string message)
+            : base(message)
+        {
+        }
+
         protected Exception(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
@@ -127,6 +136,15 @@ namespace Java.Lang
     [Register("java/lang/RuntimeException", DoNotGenerateAcw = true)]
     public class RuntimeException : Exception
     {
+        public RuntimeException()
+        {
+        }
+
+        public RuntimeException(string message)
+            : base(message)
+        {
+        }
+
         protected RuntimeException(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
@@ -163,9 +181,21 @@ namespace Java.Lang
     [Register("java/lang/Integer", DoNotGenerateAcw = true)]
     public sealed class Integer : Object
     {
+        private readonly int _value;
+
+        public Integer(int value)
+        {
+            _value = value;
+        }
+
         internal Integer(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
+        }
+
+        public int IntValue()
+        {
+            return _value;
         }
     }
 
