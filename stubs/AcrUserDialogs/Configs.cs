@@ -78,3 +78,101 @@ namespace Acr.UserDialogs
         }
     }
 }
+
+namespace Acr.UserDialogs
+{
+    public class PromptConfig
+    {
+        public string Title { get; set; }
+        public string Message { get; set; }
+        public string Text { get; set; }
+        public string Placeholder { get; set; }
+        public string OkText { get; set; } = AlertConfig.DefaultOkText;
+        public string CancelText { get; set; } = ConfirmConfig.DefaultCancelText;
+        public bool IsCancellable { get; set; } = true;
+        public Action<PromptResult> OnAction { get; set; }
+    }
+
+    public class PromptResult
+    {
+        public PromptResult(bool ok, string text)
+        {
+            Ok = ok;
+            Text = text;
+        }
+
+        public bool Ok { get; }
+        public string Text { get; }
+        public string Value => Text;
+    }
+
+    public class DatePromptConfig
+    {
+        public string Title { get; set; }
+        public string OkText { get; set; } = AlertConfig.DefaultOkText;
+        public string CancelText { get; set; } = ConfirmConfig.DefaultCancelText;
+        public DateTime? SelectedDate { get; set; }
+        public bool IsCancellable { get; set; } = true;
+        public Action<DatePromptResult> OnAction { get; set; }
+    }
+
+    public class DatePromptResult
+    {
+        public DatePromptResult(bool ok, DateTime selectedDate)
+        {
+            Ok = ok;
+            SelectedDate = selectedDate;
+        }
+
+        public bool Ok { get; }
+        public DateTime SelectedDate { get; }
+        public DateTime Value => SelectedDate;
+    }
+
+    public class TimePromptConfig
+    {
+        public string Title { get; set; }
+        public string OkText { get; set; } = AlertConfig.DefaultOkText;
+        public string CancelText { get; set; } = ConfirmConfig.DefaultCancelText;
+        public TimeSpan? SelectedTime { get; set; }
+        public bool IsCancellable { get; set; } = true;
+        public Action<TimePromptResult> OnAction { get; set; }
+    }
+
+    public class TimePromptResult
+    {
+        public TimePromptResult(bool ok, TimeSpan selectedTime)
+        {
+            Ok = ok;
+            SelectedTime = selectedTime;
+        }
+
+        public bool Ok { get; }
+        public TimeSpan SelectedTime { get; }
+        public TimeSpan Value => SelectedTime;
+    }
+
+    public class LoginConfig
+    {
+        public string Title { get; set; }
+        public string Message { get; set; }
+        public string LoginValue { get; set; }
+        public string OkText { get; set; } = AlertConfig.DefaultOkText;
+        public string CancelText { get; set; } = ConfirmConfig.DefaultCancelText;
+        public Action<LoginResult> OnAction { get; set; }
+    }
+
+    public class LoginResult
+    {
+        public LoginResult(bool ok, string loginText, string password)
+        {
+            Ok = ok;
+            LoginText = loginText;
+            Password = password;
+        }
+
+        public bool Ok { get; }
+        public string LoginText { get; }
+        public string Password { get; }
+    }
+}

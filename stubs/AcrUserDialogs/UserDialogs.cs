@@ -10,6 +10,10 @@ namespace Acr.UserDialogs
         IDisposable Confirm(ConfirmConfig config);
         IDisposable ActionSheet(ActionSheetConfig config);
         IDisposable Toast(ToastConfig config);
+        IDisposable Prompt(PromptConfig config);
+        IDisposable DatePrompt(DatePromptConfig config);
+        IDisposable TimePrompt(TimePromptConfig config);
+        IDisposable Login(LoginConfig config);
         void ShowLoading(string title = null, MaskType? maskType = null);
         void HideLoading();
     }
@@ -33,6 +37,16 @@ namespace Acr.UserDialogs
         {
             get => _instance ?? (_instance = new UserDialogsImpl());
             set => _instance = value;
+        }
+
+        /// <summary>
+        /// Android's part (AcrUserDialogs.Droid, which this assembly cannot name) starts following the application's
+        /// activities, so dialogs can find the top one.
+        /// </summary>
+        public static void Init(object application)
+        {
+            var callbacks = Type.GetType("Acr.UserDialogs.Infrastructure.ActivityLifecycleCallbacks, AcrUserDialogs.Droid", true);
+            callbacks.GetMethod("Register").Invoke(null, new[] { application });
         }
     }
 
@@ -65,6 +79,14 @@ namespace Acr.UserDialogs
         public virtual IDisposable ActionSheet(ActionSheetConfig config) => Keep(config);
 
         public virtual IDisposable Toast(ToastConfig config) => Keep(config);
+
+        public virtual IDisposable Prompt(PromptConfig config) => Keep(config);
+
+        public virtual IDisposable DatePrompt(DatePromptConfig config) => Keep(config);
+
+        public virtual IDisposable TimePrompt(TimePromptConfig config) => Keep(config);
+
+        public virtual IDisposable Login(LoginConfig config) => Keep(config);
 
         public virtual void ShowLoading(string title = null, MaskType? maskType = null)
         {
