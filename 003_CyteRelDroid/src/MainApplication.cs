@@ -38,6 +38,7 @@ namespace CyteRel.Droid
 
             // App Center starts early so crashes in the rest of startup are reported.
             AppCenter.Start(Keys.AppCenterId_Android, typeof(Analytics), typeof(Crashes));
+            Segment.Analytics.Initialize(Keys.SegmentWriteKey);
 
             CrossMedia.Current.Initialize();
 

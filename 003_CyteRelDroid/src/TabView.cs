@@ -35,7 +35,7 @@ namespace CyteRel.Droid
         {
             base.OnCreate(bundle);
 
-            _viewPager = FindViewById<ViewPager>(Resource.Id.tabView_viewPager);
+            _viewPager = FindViewById<ViewPager>(Resource.Id.tabviewpager);
             // Keeps up to five pages on each side alive. Switching tabs does not recreate
             // fragments, and FeedView stays in the fragment manager for PauseVideos and the menu
             // actions.
@@ -50,6 +50,12 @@ namespace CyteRel.Droid
             {
                 loader.Visibility = Android.Views.ViewStates.Gone;
             }
+        }
+
+        public override bool OnCreateOptionsMenu(Android.Views.IMenu menu)
+        {
+            MenuInflater.Inflate(Resource.Menu.tab_menu, menu);
+            return true;
         }
 
         public override bool OnOptionsItemSelected(Android.Views.IMenuItem item)
@@ -88,7 +94,7 @@ namespace CyteRel.Droid
             if (ViewModel.Tabs.Count + 1 > position)
             {
                 // The tab bar is hidden while Record is selected and shown again on any other tab.
-                if (ViewModel.Tabs[position] == ETabs.Record)
+                if (ViewModel.Tabs[position] == ETabs.RECORD)
                 {
                     RunOnUiThread(() =>
                     {
@@ -105,30 +111,30 @@ namespace CyteRel.Droid
 
                 switch (ViewModel.Tabs[position])
                 {
-                    case ETabs.Feed:
-                        AnalyticsHelper.TrackScreen(EAnalyticsScreen.FeedTab);
+                    case ETabs.FEED:
+                        AnalyticsHelper.TrackScreen(EAnalyticsScreen.Feed);
                         break;
 
-                    case ETabs.Notifications:
-                        AnalyticsHelper.TrackScreen(EAnalyticsScreen.NotificationsTab);
+                    case ETabs.NOTIFICATIONS:
+                        AnalyticsHelper.TrackScreen(EAnalyticsScreen.Notifications);
                         break;
 
-                    case ETabs.Record:
-                        AnalyticsHelper.TrackScreen(EAnalyticsScreen.RecordTab);
+                    case ETabs.RECORD:
+                        AnalyticsHelper.TrackScreen(EAnalyticsScreen.Record);
                         break;
 
-                    case ETabs.Profile:
-                        AnalyticsHelper.TrackScreen(EAnalyticsScreen.ProfileTab);
+                    case ETabs.PROFILE:
+                        AnalyticsHelper.TrackScreen(EAnalyticsScreen.Profile);
                         break;
 
-                    case ETabs.Settings:
-                        AnalyticsHelper.TrackScreen(EAnalyticsScreen.SettingsTab);
+                    case ETabs.SETTINGS:
+                        AnalyticsHelper.TrackScreen(EAnalyticsScreen.Settings);
                         break;
                 }
 
                 // Leaving the feed pauses its videos so they do not keep playing on a page that is
                 // off screen.
-                if (ViewModel.Tabs[position] != ETabs.Feed)
+                if (ViewModel.Tabs[position] != ETabs.FEED)
                 {
                     this.FindFragmentByType<FeedView>().PauseVideos();
                 }
@@ -142,7 +148,7 @@ namespace CyteRel.Droid
 
         private async Task SetupTabBar()
         {
-            _tabLayout = FindViewById<TabLayout>(Resource.Id.tablayout);
+            _tabLayout = FindViewById<TabLayout>(Resource.Id.bottomtablayout);
             _tabLayout.SetBackgroundColor(Colors.TabBar.ToNativeColor());
 
             // UpdateTabs reads ViewModel.Tabs and the layout's tabs, so it runs only after the
@@ -172,17 +178,17 @@ namespace CyteRel.Droid
                 {
                     switch (ViewModel.Tabs[i])
                     {
-                        case ETabs.Feed:
+                        case ETabs.FEED:
                             title.Text = "Feed";
                             customTabIcon.SetImageResource(Resource.Drawable.feed_tab_icon);
                             break;
 
-                        case ETabs.Notifications:
+                        case ETabs.NOTIFICATIONS:
                             title.Text = "Notifications";
                             customTabIcon.SetImageResource(Resource.Drawable.notification_icon);
                             break;
 
-                        case ETabs.Record:
+                        case ETabs.RECORD:
                             title.Text = "Record";
                             // The Record icon is tinted with a fixed RGB colour (255, 15, 43)
                             // instead of its drawable colour.
@@ -191,12 +197,12 @@ namespace CyteRel.Droid
                             customTabIcon.SetColorFilter(recordColor);
                             break;
 
-                        case ETabs.Profile:
+                        case ETabs.PROFILE:
                             title.Text = "Profile";
                             customTabIcon.SetImageResource(Resource.Drawable.profile_tab_icon);
                             break;
 
-                        case ETabs.Settings:
+                        case ETabs.SETTINGS:
                             title.Text = "Settings";
                             customTabIcon.SetImageResource(Resource.Drawable.tab_bar_settings_button_icon);
                             break;

@@ -57,7 +57,7 @@ namespace Android.App
 
         public override Context ApplicationContext => this;
 
-        public IReadOnlyList<IActivityLifecycleCallbacks> ActivityLifecycleCallbacks => _callbacks;
+        internal IReadOnlyList<IActivityLifecycleCallbacks> LifecycleCallbacks => _callbacks;
 
         /// <summary>
         /// Intents asked for and not yet taken by the device's activity manager.

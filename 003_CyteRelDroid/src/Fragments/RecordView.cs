@@ -22,7 +22,7 @@ namespace CyteRel.Droid.Fragments
     [MvxTabLayoutPresentation(TabLayoutResourceId = Resource.Id.bottomtablayout, ViewPagerResourceId = Resource.Id.tabviewpager, Title = "Record", ActivityHostViewModelType = typeof(TabViewModel), AddToBackStack = true)]
     [MvxFragmentPresentation(ActivityHostViewModelType = typeof(TabViewModel), FragmentContentId = Resource.Layout.recordview,AddToBackStack = true)]
     [Register(nameof(RecordView))]
-    public class RecordView : BaseFragment<RecordViewModel>, ICameraInfo, MediaScannerConnection.IOnScanCompletedListener, ICameraKitEventListener
+    public class RecordView : BaseFragment<RecordViewModel>, ICameraInfo, MediaScannerConnection.IOnScanCompletedListener, ICameraKitEventListener, ICameraKitEventCallback
     {
         public bool IsRecording { get; set; }
         public event EventHandler CameraInfoChanged;
@@ -45,7 +45,7 @@ namespace CyteRel.Droid.Fragments
             _cameraKitView = view.FindViewById<CameraView>(Resource.Id.rkCamera);
             _cameraKitView?.AddCameraKitListener(this);
 
-            AnalyticsHelper.TrackEvent(EAnalyticsEvent.RecordView);
+            AnalyticsHelper.TrackEvent(EAnalyticsEvent.Camera_Opened);
         }
 
         public override void OnResume()
@@ -88,7 +88,7 @@ namespace CyteRel.Droid.Fragments
                 _closeButton.Visibility = ViewStates.Visible;
                 _closeButton.Click += (s, e) =>
                 {
-                    AnalyticsHelper.TrackEvent(EAnalyticsEvent.RecordCloseButtonClicked);
+                    AnalyticsHelper.TrackEvent(EAnalyticsEvent.Camera_Closed);
 
                     _closeButtonClicked = true;
                     if (Activity is TabView tabView)

@@ -44,7 +44,7 @@ namespace CyteRel.Droid.Services
             return TimeSpan.FromMilliseconds(timeInMilliseconds);
         }
 
-        public (byte[] Data, int Width, int Height) GetThumbnailByPath(string path)
+        public (byte[] thumbnailByteArray, int width, int height) GetThumbnailByPath(string path)
         {
             var mediaMetadataRetriever = new MediaMetadataRetriever();
             mediaMetadataRetriever.SetDataSource(path);

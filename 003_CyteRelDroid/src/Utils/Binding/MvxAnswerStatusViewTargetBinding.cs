@@ -5,7 +5,7 @@ using Android.Widget;
 using CyteRel.Core;
 using MvvmCross.Platforms.Android.Binding.Target;
 using Android.Views;
-using static CyteRel.Core.Constants;
+using CyteRel.Core.Constants;
 using MvvmCross.Plugin.Color.Platforms.Android;
 using Android.Graphics;
 using Android.Graphics.Drawables;
@@ -54,20 +54,20 @@ namespace CyteRel.Droid.Utils.Binding
         {
             switch (status)
             {
-                case EAnswerStatus.Unanswered:
+                case EAnswerStatus.PENDING:
                     SetLayoutFor(_correctBtn, true);
                     SetLayoutFor(_incorrectBtn, true);
-                    SetState(ENotificationState.Default);
+                    SetState(ENotificationState.ENABLED);
                     break;
-                case EAnswerStatus.AnsweredCorrectly:
+                case EAnswerStatus.CORRECT:
                     SetLayoutFor(_correctBtn, true);
                     SetLayoutFor(_incorrectBtn, false);
-                    SetState(ENotificationState.HideCompletely);
+                    SetState(ENotificationState.DISABLED);
                     break;
-                case EAnswerStatus.AnsweredIncorrectly:
+                case EAnswerStatus.INCORRECT:
                     SetLayoutFor(_incorrectBtn, true);
                     SetLayoutFor(_correctBtn, false);
-                    SetState(ENotificationState.HideCompletely);
+                    SetState(ENotificationState.DISABLED);
                     break;
             }
         }
@@ -93,9 +93,9 @@ namespace CyteRel.Droid.Utils.Binding
             // Target is the ConstraintLayout registered for this binding, so this branch only runs
             // if a LinearLayout is passed in.
             if(Target is LinearLayout linearLayout)
-                linearLayout.Alpha = state == ENotificationState.HideCompletely ? 0.6f : 1f;
-            _correctBtn.Alpha = state == ENotificationState.HideCompletely ? 0.6f : 1f;
-            _incorrectBtn.Alpha = state == ENotificationState.HideCompletely ? 0.6f : 1f;
+                linearLayout.Alpha = state == ENotificationState.DISABLED ? 0.6f : 1f;
+            _correctBtn.Alpha = state == ENotificationState.DISABLED ? 0.6f : 1f;
+            _incorrectBtn.Alpha = state == ENotificationState.DISABLED ? 0.6f : 1f;
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ using AndroidX.AppCompat.Widget;
 
 namespace CyteRel.Droid.Utils.Binding
 {
-    public class MvxLikeTargetBinding : MvvmCross.Platforms.Android.Binding.Target.MvxAndroidTargetBinding
+    public class MvxLikeTargetBinding : global::MvvmCross.Platforms.Android.Binding.Target.MvxAndroidTargetBinding
     {
         public MvxLikeTargetBinding(object target) : base(target)
         {

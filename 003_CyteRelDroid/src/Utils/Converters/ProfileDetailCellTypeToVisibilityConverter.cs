@@ -17,16 +17,16 @@ namespace CyteRel.Droid.Utils.Converters
             // parameter hides the view.
             if (parameter is string parameterString)
             {
-                if (parameterString == "Text" && value == EProfileDetailCellType.Text)
+                if (parameterString == "Text" && value == EProfileDetailCellType.ANSWER_TEXT)
                 {
                     return ViewStates.Visible;
                 }
-                if (parameterString == "Youtube" && value == EProfileDetailCellType.Youtube)
+                if (parameterString == "Youtube" && value == EProfileDetailCellType.ANSWER_YOUTUBE)
                 {
                     return ViewStates.Visible;
                 }
                 // "AnswerStatus" is shown for every cell type except None.
-                if(parameterString == "AnswerStatus" && value != EProfileDetailCellType.None)
+                if(parameterString == "AnswerStatus" && value != EProfileDetailCellType.DEFAULT)
                 {
                     return ViewStates.Visible;
                 }

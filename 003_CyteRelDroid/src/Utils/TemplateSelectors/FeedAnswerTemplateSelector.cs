@@ -42,10 +42,10 @@ namespace CyteRel.Droid.Utils.TemplateSelectors
             {
                 switch (answer.EAnswerType)
                 {
-                    case EAnswerType.Text:
+                    case EAnswerType.TEXT:
                         return 2;
 
-                    case EAnswerType.Video:
+                    case EAnswerType.YOUTUBE:
                         return 3;
 
                     default:

@@ -39,10 +39,10 @@ namespace CyteRel.Droid.Utils.TemplateSelectors
 
                 switch (eProfileDetailCellType)
                 {
-                    case EProfileDetailCellType.Text:
+                    case EProfileDetailCellType.ANSWER_TEXT:
                         return 2;
 
-                    case EProfileDetailCellType.Youtube:
+                    case EProfileDetailCellType.ANSWER_YOUTUBE:
                         return 3;
                 }
 
