@@ -47,7 +47,12 @@ namespace Android.Content
         /// </summary>
         public virtual void StartActivity(Intent intent)
         {
-            ApplicationContext.StartActivity(intent);
+            var application = ApplicationContext;
+            if (application == this)
+            {
+                throw new Java.Lang.IllegalStateException("No application to start " + intent.ComponentType?.Name + " in.");
+            }
+            application.StartActivity(intent);
         }
     }
 
@@ -156,13 +161,15 @@ namespace Android.Content.PM
 namespace Android.Content.Res
 {
     /// <summary>
-    /// The app's resources: colours by id, drawables made from their ids. The device fills the table from the
-    /// app's resource files.
+    /// The app's resources: the ids of its generated Resource class (the assembly marked with ResourceDesignerAttribute)
+    /// and the values under Resources/ beside that assembly (colours and strings of values/*.xml).
     /// </summary>
     [Register("android/content/res/Resources", DoNotGenerateAcw = true)]
     public class Resources : Java.Lang.Object
     {
-        private readonly Dictionary<int, int> _colors = new Dictionary<int, int>();
+        private readonly object _lock = new object();
+        private Dictionary<int, (string Type, string Name)> _entries;
+        private Dictionary<string, string> _values;
 
         public static Resources App { get; } = new Resources();
 
@@ -170,27 +177,149 @@ namespace Android.Content.Res
 
         public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics { WidthPixels = 1080, HeightPixels = 1920 };
 
-        public void PutColor(int id, int argb)
+        /// <summary>
+        /// The folder of the app's resource files (layout/, values/ ...), or null when no app assembly is loaded.
+        /// </summary>
+        public string ResourceDirectory { get; private set; }
+
+        /// <summary>
+        /// The resource's name as the Resource class writes it, e.g. "TabView" for a layout.
+        /// </summary>
+        public string GetResourceEntryName(int resid)
         {
-            _colors[id] = argb;
+            return Entry(resid).Name;
         }
 
         /// <summary>
-        /// An id the table does not hold is a NotFoundException, as in Android.
+        /// The kind, as Android names it: "layout", "id", "drawable", "color", "menu", "string", "style", "attr".
         /// </summary>
+        public string GetResourceTypeName(int resid)
+        {
+            return Entry(resid).Type;
+        }
+
+        /// <summary>
+        /// The id of a named resource of a kind (case-insensitive, as the lower-cased files are), or 0.
+        /// </summary>
+        public int GetIdentifier(string name, string defType, string defPackage)
+        {
+            Load();
+            foreach (var entry in _entries)
+            {
+                if (entry.Value.Type == defType && string.Equals(entry.Value.Name, name, StringComparison.OrdinalIgnoreCase))
+                {
+                    return entry.Key;
+                }
+            }
+            return 0;
+        }
+
         public int GetColor(int id)
         {
-            if (!_colors.TryGetValue(id, out var argb))
-            {
-                throw new NotFoundException("Resource ID #0x" + id.ToString("x"));
-            }
-            return argb;
+            var text = Value(id, "color");
+            var argb = Convert.ToUInt32(text.TrimStart('#'), 16);
+            return text.Length <= 7 ? unchecked((int)(0xff000000u | argb)) : unchecked((int)argb);
+        }
+
+        public string GetString(int id)
+        {
+            return Value(id, "string");
         }
 
         public Drawable GetDrawable(int id)
         {
             return new Drawable(id);
         }
+
+        private (string Type, string Name) Entry(int id)
+        {
+            Load();
+            if (!_entries.TryGetValue(id, out var entry))
+            {
+                throw new NotFoundException("Resource ID #0x" + id.ToString("x"));
+            }
+            return entry;
+        }
+
+        private string Value(int id, string type)
+        {
+            var entry = Entry(id);
+            if (entry.Type != type || !_values.TryGetValue(type + "/" + entry.Name, out var value))
+            {
+                throw new NotFoundException("Resource ID #0x" + id.ToString("x") + " is not a " + type);
+            }
+            return value;
+        }
+
+        private void Load()
+        {
+            lock (_lock)
+            {
+                if (_entries != null)
+                {
+                    return;
+                }
+                _entries = new Dictionary<int, (string, string)>();
+                _values = new Dictionary<string, string>();
+                foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    foreach (var designer in assembly.GetCustomAttributes(typeof(Android.Runtime.ResourceDesignerAttribute), false))
+                    {
+                        var attribute = (Android.Runtime.ResourceDesignerAttribute)designer;
+                        var resource = attribute.IsApplication ? assembly.GetType(attribute.FullName) : null;
+                        if (resource != null)
+                        {
+                            LoadIds(resource);
+                            LoadValues(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(assembly.Location), "Resources"));
+                        }
+                    }
+                }
+            }
+        }
+
+        private void LoadIds(Type resource)
+        {
+            foreach (var kind in resource.GetNestedTypes())
+            {
+                var type = TypeNames.TryGetValue(kind.Name, out var name) ? name : kind.Name.ToLowerInvariant();
+                foreach (var field in kind.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+                {
+                    if (field.IsLiteral && field.FieldType == typeof(int))
+                    {
+                        _entries[(int)field.GetRawConstantValue()] = (type, field.Name);
+                    }
+                }
+            }
+        }
+
+        private void LoadValues(string directory)
+        {
+            ResourceDirectory = directory;
+            var values = System.IO.Path.Combine(directory, "values");
+            if (!System.IO.Directory.Exists(values))
+            {
+                return;
+            }
+            foreach (var file in System.IO.Directory.GetFiles(values, "*.xml"))
+            {
+                foreach (var element in System.Xml.Linq.XDocument.Load(file).Root.Elements())
+                {
+                    var name = (string)element.Attribute("name");
+                    if (name != null && (element.Name.LocalName == "color" || element.Name.LocalName == "string"))
+                    {
+                        _values[element.Name.LocalName + "/" + name] = element.Value.Trim();
+                    }
+                }
+            }
+        }
+
+        private static readonly Dictionary<string, string> TypeNames = new Dictionary<string, string>
+        {
+            { "Attribute", "attr" },
+            { "Dimension", "dimen" },
+            { "Animation", "anim" },
+            { "Boolean", "bool" }
+        };
 
         [Register("android/content/res/Resources$NotFoundException", DoNotGenerateAcw = true)]
         public class NotFoundException : Java.Lang.RuntimeException
