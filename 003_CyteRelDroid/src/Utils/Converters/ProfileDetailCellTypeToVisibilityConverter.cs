@@ -25,7 +25,7 @@ namespace CyteRel.Droid.Utils.Converters
                 {
                     return ViewStates.Visible;
                 }
-                // "AnswerStatus" is shown for every cell type except None.
+                // "AnswerStatus" is shown for every cell type except DEFAULT.
                 if(parameterString == "AnswerStatus" && value != EProfileDetailCellType.DEFAULT)
                 {
                     return ViewStates.Visible;

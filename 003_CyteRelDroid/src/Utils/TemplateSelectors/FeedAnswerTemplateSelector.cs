@@ -49,7 +49,7 @@ namespace CyteRel.Droid.Utils.TemplateSelectors
                         return 3;
 
                     default:
-                        // An answer type other than Text or Video falls back to -1, the same value
+                        // An answer type other than TEXT or YOUTUBE falls back to -1, the same value
                         // as an unknown item.
                         return -1;
                 }

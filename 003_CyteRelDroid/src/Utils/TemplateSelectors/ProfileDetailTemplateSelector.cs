@@ -46,7 +46,7 @@ namespace CyteRel.Droid.Utils.TemplateSelectors
                         return 3;
                 }
 
-                // Every cell type not listed here, None included, gets view type 1.
+                // Every cell type not listed here, DEFAULT included, gets view type 1.
                 return 1;
             }
 
