@@ -65,7 +65,7 @@ namespace MvvmCross.DroidX.RecyclerView
         object DataContext { get; set; }
     }
 
-    [Register("mvvmcross.droidx.recyclerview.MvxRecyclerView")]
+    [Register("mvvmcross/droidx/recyclerview/MvxRecyclerView")]
     public class MvxRecyclerView : AndroidX.RecyclerView.Widget.RecyclerView
     {
         public MvxRecyclerView(Context context, IAttributeSet attrs)
@@ -247,7 +247,7 @@ namespace MvvmCross.DroidX
     /// <summary>
     /// A pull runs RefreshCommand.
     /// </summary>
-    [Register("mvvmcross.droidx.MvxSwipeRefreshLayout")]
+    [Register("mvvmcross/droidx/MvxSwipeRefreshLayout")]
     public class MvxSwipeRefreshLayout : AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout
     {
         public MvxSwipeRefreshLayout(Context context, IAttributeSet attrs)
