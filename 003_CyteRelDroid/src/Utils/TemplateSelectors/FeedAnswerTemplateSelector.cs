@@ -42,14 +42,14 @@ namespace CyteRel.Droid.Utils.TemplateSelectors
             {
                 switch (answer.EAnswerType)
                 {
-                    case EAnswerType.Text:
+                    case EAnswerType.TEXT:
                         return 2;
 
-                    case EAnswerType.Video:
+                    case EAnswerType.YOUTUBE:
                         return 3;
 
                     default:
-                        // An answer type other than Text or Video falls back to -1, the same value
+                        // An answer type other than TEXT or YOUTUBE falls back to -1, the same value
                         // as an unknown item.
                         return -1;
                 }

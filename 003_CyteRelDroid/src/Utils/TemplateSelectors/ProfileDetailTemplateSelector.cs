@@ -39,14 +39,14 @@ namespace CyteRel.Droid.Utils.TemplateSelectors
 
                 switch (eProfileDetailCellType)
                 {
-                    case EProfileDetailCellType.Text:
+                    case EProfileDetailCellType.ANSWER_TEXT:
                         return 2;
 
-                    case EProfileDetailCellType.Youtube:
+                    case EProfileDetailCellType.ANSWER_YOUTUBE:
                         return 3;
                 }
 
-                // Every cell type not listed here, None included, gets view type 1.
+                // Every cell type not listed here, DEFAULT included, gets view type 1.
                 return 1;
             }
 
