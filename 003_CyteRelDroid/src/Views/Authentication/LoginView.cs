@@ -1,0 +1,15 @@
+using Android.App;
+using Android.Content.PM;
+using CyteRel.Core.ViewModels.Authentication;
+using CyteRel.Droid.Views.Base;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace CyteRel.Droid.Views.Authentication
+{
+    [MvxActivityPresentation]
+    [Activity(Theme = "@style/AppTheme", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class LoginView : BaseView<LoginViewModel>
+    {
+        protected override int LayoutResourceId => Resource.Layout.LoginView;
+    }
+}
