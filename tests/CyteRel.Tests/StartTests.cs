@@ -23,13 +23,15 @@ namespace CyteRel.Tests
         }
 
         [Fact]
-        public async Task WelcomeSignInLeadsToTheSignInScreen()
+        public async Task WelcomeLeadsToSignInAndToRegistration()
         {
             var presenter = await TestApp.Start();
+            var welcome = (WelcomeViewModel)presenter.Top;
 
-            ((WelcomeViewModel)presenter.Top).CommandLogin.Execute();
-
+            welcome.CommandLogin.Execute();
             Assert.IsType<LoginViewModel>(presenter.Top);
+            welcome.CommandRegister.Execute();
+            Assert.IsType<RegistrationViewModel>(presenter.Top);
         }
     }
 }
