@@ -32,6 +32,7 @@ namespace CyteRel.Tests
     {
         private static bool _booted;
         private static SearchServer _youTube;
+        private static DateTime _lastPosted = DateTime.UtcNow;
 
         public static MvxViewModelStackPresenter Presenter => (MvxViewModelStackPresenter)Mvx.IoCProvider.Resolve<IMvxViewPresenter>();
 
@@ -84,6 +85,16 @@ namespace CyteRel.Tests
         public const string Password = "secret-password";
 
         /// <summary>
+        /// Shows the five tabs as TabView does and gives the view model of one of them.
+        /// </summary>
+        public static async Task<T> Tab<T>()
+        {
+            var tabs = Top<CyteRel.Core.ViewModels.Tabs.TabViewModel>();
+            await tabs.ShowInitialViewModels();
+            return Presenter.ViewModels.OfType<T>().Last();
+        }
+
+        /// <summary>
         /// Picks a row of the action sheet on top.
         /// </summary>
         public static void ChooseAction(string title)
@@ -104,13 +115,15 @@ namespace CyteRel.Tests
         /// <summary>
         /// A post of the signed-in user, made through the app's network service.
         /// </summary>
-        public static async Task<HTTVideoPost> Post(string artist = "Marlowe Finch", DateTime? posted = null)
+        public static async Task<HTTVideoPost> Post(string artist = "Marlowe Finch")
         {
+            // Each post is newer than every post before it in the run, so a test's posts top the feed.
+            _lastPosted = _lastPosted.AddMinutes(1);
             var video = Path.GetTempFileName();
             File.WriteAllBytes(video, new byte[] { 1, 2, 3 });
             var post = new HTTVideoPost
             {
-                DatePosted = posted ?? DateTime.UtcNow,
+                DatePosted = _lastPosted,
                 Poster = new HTTSimpleUser { UserId = AuthUser.Instance.User.UserId, DisplayName = AuthUser.Instance.User.DisplayName },
                 VideoInfo = new HTTVideoInfo { SimpleArtist = new HTTSimpleArtist { Name = artist }, DurationInSeconds = 3 }
             };

@@ -156,12 +156,13 @@ namespace CyteRel.Core.Authentication
         }
 
         /// <summary>
-        /// Removes all snapshot listeners and clears the Initialize guard, so the next sign-in
-        /// starts fresh.
+        /// Removes all snapshot listeners, forgets the user and clears the Initialize guard, so the
+        /// next sign-in or registration starts fresh.
         /// </summary>
         public void SignOut()
         {
             _isInitialized = false;
+            User = null;
             Dispose();
             if (IsAuthorized)
             {
