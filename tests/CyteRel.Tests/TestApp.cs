@@ -113,6 +113,31 @@ namespace CyteRel.Tests
         public static T LastDialog<T>() => Dialogs.Shown.OfType<T>().Last();
 
         /// <summary>
+        /// Signs in again as a user who signed up earlier in the run.
+        /// </summary>
+        public static async Task SignIn(string email)
+        {
+            await Start();
+            Top<WelcomeViewModel>().CommandLogin.Execute();
+            var login = Top<LoginViewModel>();
+            login.TxtEmail = email;
+            login.TxtPassword = Password;
+            await login.CommandLogin.ExecuteAsync();
+        }
+
+        /// <summary>
+        /// Waits for something the app does in the background, such as a debounced search.
+        /// </summary>
+        public static async Task Eventually(Func<bool> condition)
+        {
+            for (var waited = 0; !condition(); waited += 50)
+            {
+                Assert.True(waited < 10000, "timed out");
+                await Task.Delay(50);
+            }
+        }
+
+        /// <summary>
         /// A post of the signed-in user, made through the app's network service.
         /// </summary>
         public static async Task<HTTVideoPost> Post(string artist = "Marlowe Finch")
