@@ -66,6 +66,7 @@ namespace CyteRel.Droid.Fragments
         public void StartRecordingVideo()
         {
             var file = new File(GetVideoFilePath());
+            _closeButtonClicked = false;
             _cameraKitView.CaptureVideo(file, this);
             IsRecording = true;
             // Hidden while recording so the user cannot close mid-capture; OnVideo restores it.

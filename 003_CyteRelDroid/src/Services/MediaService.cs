@@ -77,9 +77,22 @@ namespace CyteRel.Droid.Services
             throw new Exception("Compression not supported. Only on activity level");
         }
 
+        /// <summary>
+        /// Saves a copy where the recordings are kept: the public DCIM folder, named by the time as they are.
+        /// </summary>
         public async Task<bool> SaveVideoToGallery(string path)
         {
-            return false;
+            var gallery = Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDcim);
+            try
+            {
+                gallery.Mkdirs();
+                File.Copy(path, Path.Combine(gallery.AbsolutePath, $"{DateTime.Now.Ticks}.mp4"));
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
         }
     }
 }
