@@ -18,27 +18,34 @@ namespace MvvmCross.Platforms.Android.Core
     {
         public Application ApplicationContext { get; private set; }
 
+        private readonly MvxAndroidCurrentTopActivity _topActivity = new MvxAndroidCurrentTopActivity();
+
+        /// <summary>
+        /// Remembers the application and follows its activities from now on, so the top activity is known even
+        /// for the splash screen that runs the rest of the setup.
+        /// </summary>
         public virtual void PlatformInitialize(Application applicationContext)
         {
             ApplicationContext = applicationContext;
+            ApplicationContext?.RegisterActivityLifecycleCallbacks(_topActivity);
         }
 
         /// <summary>
-        /// Where views are looked up: the framework's, AndroidX's and the app's (the assembly of the setup class).
+        /// Where views are looked up: the framework's, AndroidX's, MvvmCross's and the app's (the assembly of the
+        /// setup class).
         /// </summary>
         protected virtual IEnumerable<Assembly> AndroidViewAssemblies => new[]
         {
             typeof(global::Android.Views.View).Assembly,
             typeof(AndroidX.Fragment.App.Fragment).Assembly,
+            typeof(MvxAndroidSetup).Assembly,
             GetType().Assembly
         };
 
         protected override void InitializeFirstChance()
         {
             base.InitializeFirstChance();
-            var topActivity = new MvxAndroidCurrentTopActivity();
-            ApplicationContext?.RegisterActivityLifecycleCallbacks(topActivity);
-            Mvx.IoCProvider.RegisterSingleton<IMvxAndroidCurrentTopActivity>(topActivity);
+            Mvx.IoCProvider.RegisterSingleton<IMvxAndroidCurrentTopActivity>(_topActivity);
             Mvx.IoCProvider.RegisterSingleton<IMvxAndroidViewAssemblies>(new MvxAndroidViewAssemblies(AndroidViewAssemblies));
         }
 
@@ -131,13 +138,15 @@ namespace MvvmCross.Platforms.Android.Core
     }
 
     /// <summary>
-    /// The application registers its setup type; the first caller makes the setup, and it is initialised once.
+    /// The application registers its setup type and makes the setup when it is created; the splash screen then
+    /// initialises it, each half once.
     /// </summary>
     public static class MvxAndroidSetupSingleton
     {
         private static readonly object _lock = new object();
         private static Type _setupType;
         private static MvxAndroidSetup _setup;
+        private static bool _primaryDone;
 
         public static MvxAndroidSetup Setup => _setup;
 
@@ -148,6 +157,7 @@ namespace MvvmCross.Platforms.Android.Core
             {
                 _setupType = typeof(TSetup);
                 _setup = null;
+                _primaryDone = false;
             }
         }
 
@@ -172,9 +182,18 @@ namespace MvvmCross.Platforms.Android.Core
         {
             lock (_lock)
             {
-                if (_setup != null && !_setup.IsInitialized)
+                if (_setup == null)
                 {
-                    _setup.Initialize();
+                    return;
+                }
+                if (!_primaryDone)
+                {
+                    _setup.InitializePrimary();
+                    _primaryDone = true;
+                }
+                if (!_setup.IsInitialized)
+                {
+                    _setup.InitializeSecondary();
                 }
             }
         }
