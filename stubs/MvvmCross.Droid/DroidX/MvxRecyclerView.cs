@@ -1,16 +1,19 @@
 // Stand-in for MvvmCross 7 DroidX (MvvmCross.DroidX.RecyclerView and .ItemTemplates): a recycler view fed by
-// ItemsSource, an adapter that makes a bound holder per item with the layout its template selector picks, and the
-// holders whose data context is their item.
+// ItemsSource (its layout attributes MvxItemTemplate and MvxTemplateSelector choose the rows' layouts), an adapter
+// that makes a bound holder per item with the layout its template selector picks, and the holders whose data
+// context is their item; a tap on a row runs ItemClick with the item.
 using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Linq;
+using System.Windows.Input;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Android;
 using MvvmCross.DroidX.RecyclerView.ItemTemplates;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 
@@ -57,6 +60,10 @@ namespace MvvmCross.DroidX.RecyclerView
 
         IMvxTemplateSelector ItemTemplateSelector { get; set; }
 
+        ICommand ItemClick { get; set; }
+
+        ICommand ItemLongClick { get; set; }
+
         object GetItem(int position);
     }
 
@@ -68,10 +75,30 @@ namespace MvvmCross.DroidX.RecyclerView
     [Register("mvvmcross/droidx/recyclerview/MvxRecyclerView")]
     public class MvxRecyclerView : AndroidX.RecyclerView.Widget.RecyclerView
     {
+        /// <summary>
+        /// Its adapter inflates rows with the binding context of the layout being inflated; the rows' layout is
+        /// MvxItemTemplate ("@layout/name"), through the MvxTemplateSelector class ("Namespace.Type, Assembly") when
+        /// one is named.
+        /// </summary>
         public MvxRecyclerView(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
             SetLayoutManager(new LinearLayoutManager(context));
+            var bindingContext = MvxAndroidBindingContext.Current ?? new MvxAndroidBindingContext(context, null);
+            SetAdapter(new MvxRecyclerAdapter(bindingContext));
+            var templateId = LayoutId(attrs?.GetAttributeValue(MvxBindingLayoutInflaterFactory.ResAutoNamespace, "MvxItemTemplate"));
+            var selectorName = attrs?.GetAttributeValue(MvxBindingLayoutInflaterFactory.ResAutoNamespace, "MvxTemplateSelector");
+            if (!string.IsNullOrWhiteSpace(selectorName))
+            {
+                var selectorType = FindType(selectorName)
+                    ?? throw new InvalidOperationException("MvxTemplateSelector " + selectorName + " is not a loaded type");
+                ItemTemplateSelector = (IMvxTemplateSelector)Activator.CreateInstance(selectorType);
+                ItemTemplateSelector.ItemTemplateId = templateId;
+            }
+            else
+            {
+                ItemTemplateSelector = new MvxDefaultTemplateSelector(templateId);
+            }
         }
 
         protected MvxRecyclerView(IntPtr javaReference, JniHandleOwnership transfer)
@@ -92,6 +119,8 @@ namespace MvvmCross.DroidX.RecyclerView
                 {
                     value.ItemTemplateSelector = value.ItemTemplateSelector ?? previous.ItemTemplateSelector;
                     value.ItemsSource = value.ItemsSource ?? previous.ItemsSource;
+                    value.ItemClick = value.ItemClick ?? previous.ItemClick;
+                    value.ItemLongClick = value.ItemLongClick ?? previous.ItemLongClick;
                 }
                 SetAdapter((Adapter)value);
             }
@@ -121,6 +150,30 @@ namespace MvvmCross.DroidX.RecyclerView
             }
         }
 
+        public ICommand ItemClick
+        {
+            get => Adapter?.ItemClick;
+            set
+            {
+                if (Adapter != null)
+                {
+                    Adapter.ItemClick = value;
+                }
+            }
+        }
+
+        public ICommand ItemLongClick
+        {
+            get => Adapter?.ItemLongClick;
+            set
+            {
+                if (Adapter != null)
+                {
+                    Adapter.ItemLongClick = value;
+                }
+            }
+        }
+
         public int ItemTemplateId
         {
             get => ItemTemplateSelector?.ItemTemplateId ?? 0;
@@ -135,6 +188,23 @@ namespace MvvmCross.DroidX.RecyclerView
                     ItemTemplateSelector = new MvxDefaultTemplateSelector(value);
                 }
             }
+        }
+
+        private static int LayoutId(string reference)
+        {
+            if (string.IsNullOrWhiteSpace(reference))
+            {
+                return 0;
+            }
+            var name = reference.Substring(reference.IndexOf('/') + 1);
+            return Android.Content.Res.Resources.App.GetIdentifier(name, "layout", null);
+        }
+
+        private static Type FindType(string assemblyQualifiedName)
+        {
+            var typeName = assemblyQualifiedName.Split(',')[0].Trim();
+            return Type.GetType(assemblyQualifiedName.Trim(), false)
+                ?? AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName, false)).FirstOrDefault(t => t != null);
         }
     }
 
@@ -155,6 +225,10 @@ namespace MvvmCross.DroidX.RecyclerView
         public IMvxAndroidBindingContext BindingContext { get; }
 
         public IMvxTemplateSelector ItemTemplateSelector { get; set; }
+
+        public ICommand ItemClick { get; set; }
+
+        public ICommand ItemLongClick { get; set; }
 
         /// <summary>
         /// The rows follow the items: a collection that reports its changes remakes them on each change.
@@ -199,9 +273,13 @@ namespace MvvmCross.DroidX.RecyclerView
             return new MvxRecyclerViewHolder(InflateViewForHolder(parent, viewType, itemBindingContext), itemBindingContext);
         }
 
+        /// <summary>
+        /// The holder's data context becomes the item; a holder of this family also reports taps on its row here.
+        /// </summary>
         public override void OnBindViewHolder(AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder holder, int position)
         {
             ((IMvxRecyclerViewHolder)holder).DataContext = GetItem(position);
+            (holder as MvxRecyclerViewHolder)?.AttachTo(this);
         }
 
         public override void OnViewRecycled(Java.Lang.Object holder)
@@ -218,14 +296,25 @@ namespace MvvmCross.DroidX.RecyclerView
             return bindingContext.BindingInflate(layoutId, parent, false);
         }
 
+        internal void OnItemClick(object item, bool longClick)
+        {
+            var command = longClick ? ItemLongClick : ItemClick;
+            if (command != null && command.CanExecute(item))
+            {
+                command.Execute(item);
+            }
+        }
+
         private void OnItemsSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            NotifyDataSetChanged();
+            MvxAndroidMainThread.Run(NotifyDataSetChanged);
         }
     }
 
     public class MvxRecyclerViewHolder : AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder, IMvxRecyclerViewHolder, IMvxBindingContextOwner
     {
+        private MvxRecyclerAdapter _adapter;
+
         public MvxRecyclerViewHolder(View itemView, IMvxAndroidBindingContext context)
             : base(itemView)
         {
@@ -238,6 +327,19 @@ namespace MvvmCross.DroidX.RecyclerView
         {
             get => BindingContext.DataContext;
             set => BindingContext.DataContext = value;
+        }
+
+        /// <summary>
+        /// Taps on the row (its item view) go to the adapter that last bound it, with the row's item.
+        /// </summary>
+        internal void AttachTo(MvxRecyclerAdapter adapter)
+        {
+            if (_adapter == null)
+            {
+                ItemView.Click += (s, e) => _adapter?.OnItemClick(DataContext, false);
+                ItemView.LongClick += (s, e) => _adapter?.OnItemClick(DataContext, true);
+            }
+            _adapter = adapter;
         }
     }
 }
