@@ -1,11 +1,12 @@
-// Stand-in for MvvmCross 7 DroidX (MvvmCross.DroidX.Material): a bottom sheet dialog fragment bound to a view model.
+// Stand-in for MvvmCross 7 DroidX (MvvmCross.DroidX.Material): a bottom sheet dialog fragment bound to a view model
+// whose lifecycle it reports; the bindings of its view go with the view.
 using System;
 using Android.OS;
 using Android.Runtime;
-using Android.Views;
 using Google.Android.Material.BottomSheet;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Views;
 using MvvmCross.Platforms.Android.Views.Fragments;
 using MvvmCross.ViewModels;
 
@@ -38,13 +39,49 @@ namespace MvvmCross.DroidX.Material
             set => DataContext = value;
         }
 
-        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        protected virtual Type ViewModelType => null;
+
+        public override void OnCreate(Bundle savedInstanceState)
         {
-            if (BindingContext is MvxAndroidBindingContext context && context.DroidContext == null)
-            {
-                BindingContext = new MvxAndroidBindingContext(Activity, this, DataContext);
-            }
-            return base.OnCreateView(inflater, container, savedInstanceState);
+            base.OnCreate(savedInstanceState);
+            ViewModel = ViewModel ?? MvxActivity.CreateViewModel(ViewModelType);
+            ViewModel?.ViewCreated();
+        }
+
+        public override void OnStart()
+        {
+            base.OnStart();
+            ViewModel?.ViewAppearing();
+        }
+
+        public override void OnResume()
+        {
+            base.OnResume();
+            ViewModel?.ViewAppeared();
+        }
+
+        public override void OnPause()
+        {
+            ViewModel?.ViewDisappearing();
+            base.OnPause();
+        }
+
+        public override void OnStop()
+        {
+            ViewModel?.ViewDisappeared();
+            base.OnStop();
+        }
+
+        public override void OnDestroyView()
+        {
+            BindingContext.ClearAllBindings();
+            base.OnDestroyView();
+        }
+
+        public override void OnDestroy()
+        {
+            ViewModel?.ViewDestroy(true);
+            base.OnDestroy();
         }
     }
 
@@ -65,5 +102,7 @@ namespace MvvmCross.DroidX.Material
             get => (TViewModel)base.ViewModel;
             set => base.ViewModel = value;
         }
+
+        protected override Type ViewModelType => typeof(TViewModel);
     }
 }

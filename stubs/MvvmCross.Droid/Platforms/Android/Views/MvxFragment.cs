@@ -1,5 +1,5 @@
-// Stand-in for MvvmCross 7 (MvvmCross.Platforms.Android.Views.Fragments): fragments bound to a view model whose
-// lifecycle they report; the binding context gets its inflater when the view is made.
+// Stand-in for MvvmCross 7 (MvvmCross.Platforms.Android.Views.Fragments): fragments bound to a view model (given
+// by the presenter, or made by type) whose lifecycle they report; the bindings of the view go with the view.
 using System;
 using Android.OS;
 using Android.Runtime;
@@ -42,22 +42,16 @@ namespace MvvmCross.Platforms.Android.Views.Fragments
             set => DataContext = value;
         }
 
+        /// <summary>
+        /// The view model type made when the fragment was added without one.
+        /// </summary>
+        protected virtual Type ViewModelType => null;
+
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            ViewModel = ViewModel ?? MvxActivity.CreateViewModel(ViewModelType);
             ViewModel?.ViewCreated();
-        }
-
-        /// <summary>
-        /// Gives the binding context the fragment's activity; the view itself comes from the subclass.
-        /// </summary>
-        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
-        {
-            if (BindingContext is MvxAndroidBindingContext context && context.DroidContext == null)
-            {
-                BindingContext = new MvxAndroidBindingContext(Activity, this, DataContext);
-            }
-            return base.OnCreateView(inflater, container, savedInstanceState);
         }
 
         public override void OnStart()
@@ -84,6 +78,12 @@ namespace MvvmCross.Platforms.Android.Views.Fragments
             base.OnStop();
         }
 
+        public override void OnDestroyView()
+        {
+            BindingContext.ClearAllBindings();
+            base.OnDestroyView();
+        }
+
         public override void OnDestroy()
         {
             ViewModel?.ViewDestroy(true);
@@ -108,5 +108,7 @@ namespace MvvmCross.Platforms.Android.Views.Fragments
             get => (TViewModel)base.ViewModel;
             set => base.ViewModel = value;
         }
+
+        protected override Type ViewModelType => typeof(TViewModel);
     }
 }
