@@ -402,18 +402,12 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
     }
 
     /// <summary>
-    /// Makes the views that carry an MvxBind attribute (AppCompat's Button and TextView in an AppCompat activity,
-    /// as its own factory would) and remembers their binding texts; other elements are left to the inflater.
+    /// Makes the views that carry an MvxBind attribute (through the inflater's CreateView) and remembers their
+    /// binding texts; other elements are left to the inflater.
     /// </summary>
     public class MvxBindingLayoutInflaterFactory : Java.Lang.Object, LayoutInflater.IFactory2
     {
         public const string ResAutoNamespace = "http://schemas.android.com/apk/res-auto";
-
-        private static readonly Dictionary<string, string> AppCompatNames = new Dictionary<string, string>
-        {
-            { "Button", "androidx.appcompat.widget.AppCompatButton" },
-            { "TextView", "androidx.appcompat.widget.AppCompatTextView" }
-        };
 
         private readonly LayoutInflater _inflater;
 
@@ -435,10 +429,6 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
             if (string.IsNullOrWhiteSpace(bindingText))
             {
                 return null;
-            }
-            if ((context ?? _inflater.Context) is AndroidX.AppCompat.App.AppCompatActivity && AppCompatNames.TryGetValue(name, out var appCompatName))
-            {
-                name = appCompatName;
             }
             var view = _inflater.CreateView(name, null, attrs);
             if (view != null)
