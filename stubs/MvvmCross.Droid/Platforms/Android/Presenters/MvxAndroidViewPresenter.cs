@@ -13,6 +13,7 @@ using Android.Content;
 using AndroidX.Fragment.App;
 using Google.Android.Material.Tabs;
 using MvvmCross.Binding.Bindings;
+using MvvmCross.Logging;
 using MvvmCross.Platforms.Android.Core;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.Platforms.Android.Views;
@@ -64,7 +65,7 @@ namespace MvvmCross.Platforms.Android.Presenters
                 var viewType = FindViewType(request.ViewModelType);
                 if (viewType == null)
                 {
-                    MvxBindingTrace.Warn("no view for " + request.ViewModelType?.FullName + " in the view assemblies");
+                    Trace("no view for " + request.ViewModelType?.FullName + " in the view assemblies");
                     return false;
                 }
                 var attributes = viewType.GetCustomAttributes<MvxBasePresentationAttribute>(true).ToList();
@@ -179,7 +180,7 @@ namespace MvvmCross.Platforms.Android.Presenters
         {
             if (!typeof(Activity).IsAssignableFrom(viewType))
             {
-                MvxBindingTrace.Warn(viewType.Name + " has no presentation this presenter knows");
+                Trace(viewType.Name + " has no presentation this presenter knows");
                 return false;
             }
             var intent = CreateIntentForRequest(request);
@@ -197,7 +198,7 @@ namespace MvvmCross.Platforms.Android.Presenters
             var host = FindHost(attribute.ActivityHostViewModelType);
             if (host == null)
             {
-                MvxBindingTrace.Warn("no activity of " + attribute.ActivityHostViewModelType?.Name + " to host " + viewType.Name);
+                Trace("no activity of " + attribute.ActivityHostViewModelType?.Name + " to host " + viewType.Name);
                 return false;
             }
             var tag = attribute.Tag ?? viewType.FullName;
@@ -221,7 +222,7 @@ namespace MvvmCross.Platforms.Android.Presenters
             var pager = host?.FindViewById<AndroidX.ViewPager.Widget.ViewPager>(attribute.ViewPagerResourceId);
             if (pager == null)
             {
-                MvxBindingTrace.Warn("no view pager of " + attribute.ActivityHostViewModelType?.Name + " to host " + viewType.Name);
+                Trace("no view pager of " + attribute.ActivityHostViewModelType?.Name + " to host " + viewType.Name);
                 return false;
             }
             var tabs = attribute is MvxTabLayoutPresentationAttribute tabAttribute ? host.FindViewById<TabLayout>(tabAttribute.TabLayoutResourceId) : null;
@@ -244,7 +245,7 @@ namespace MvvmCross.Platforms.Android.Presenters
             var host = CurrentActivity as FragmentActivity ?? FindHost(attribute.ActivityHostViewModelType);
             if (host == null)
             {
-                MvxBindingTrace.Warn("no activity to show " + viewType.Name + " over");
+                Trace("no activity to show " + viewType.Name + " over");
                 return false;
             }
             var dialog = (DialogFragment)CreateFragment(viewType, request);
@@ -288,6 +289,14 @@ namespace MvvmCross.Platforms.Android.Presenters
             }
             var property = MvxBindingReflection.FindProperty(viewType, "ViewModel")?.PropertyType;
             return property != null && property != typeof(IMvxViewModel) && typeof(IMvxViewModel).IsAssignableFrom(property) ? property : null;
+        }
+
+        private static void Trace(string message)
+        {
+            if (Mvx.IoCProvider.TryResolve<IMvxLogProvider>(out var logs))
+            {
+                logs.GetLogFor(nameof(MvxAndroidViewPresenter)).Warn(message);
+            }
         }
 
         private static Task<bool> OnUiThread(Func<bool> show)
