@@ -37,17 +37,18 @@ namespace Android.App
     public class Application : ContextWrapper
     {
         private readonly List<IActivityLifecycleCallbacks> _callbacks = new List<IActivityLifecycleCallbacks>();
-        private readonly List<Intent> _pendingIntents = new List<Intent>();
 
         public Application()
         {
             Context = this;
+            Stack = new ActivityStack(this);
         }
 
         protected Application(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
             Context = this;
+            Stack = new ActivityStack(this);
         }
 
         /// <summary>
@@ -55,14 +56,17 @@ namespace Android.App
         /// </summary>
         public static Context Context { get; private set; }
 
+        /// <summary>
+        /// The device's UI thread: what is posted here runs there, in order.
+        /// </summary>
+        public static System.Threading.SynchronizationContext SynchronizationContext => MainThread.Current;
+
         public override Context ApplicationContext => this;
 
-        internal IReadOnlyList<IActivityLifecycleCallbacks> LifecycleCallbacks => _callbacks;
-
         /// <summary>
-        /// Intents asked for and not yet taken by the device's activity manager.
+        /// The device's activity manager for this application.
         /// </summary>
-        public IReadOnlyList<Intent> PendingIntents => _pendingIntents;
+        internal ActivityStack Stack { get; }
 
         public virtual void OnCreate()
         {
@@ -82,9 +86,21 @@ namespace Android.App
             _callbacks.Remove(callback);
         }
 
+        /// <summary>
+        /// Hands the intent to the device's activity manager; the activity is made once the current work on the UI
+        /// thread is done.
+        /// </summary>
         public override void StartActivity(Intent intent)
         {
-            _pendingIntents.Add(intent);
+            Stack.Start(intent);
+        }
+
+        internal void Dispatch(Action<IActivityLifecycleCallbacks> callback)
+        {
+            foreach (var registered in _callbacks.ToArray())
+            {
+                callback(registered);
+            }
         }
 
         [Register("android/app/Application$ActivityLifecycleCallbacks")]
@@ -123,11 +139,11 @@ namespace Android.App
 
         public Intent Intent { get; set; }
 
-        public Application Application => Android.App.Application.Context as Application;
+        public Application Application { get; private set; }
 
-        public override Context ApplicationContext => Application ?? base.ApplicationContext;
+        public override Context ApplicationContext => Application ?? Android.App.Application.Context ?? base.ApplicationContext;
 
-        public virtual LayoutInflater LayoutInflater => _layoutInflater ?? (_layoutInflater = LayoutInflater.From(this));
+        public virtual LayoutInflater LayoutInflater => _layoutInflater ?? (_layoutInflater = LayoutInflater.Create(this));
 
         public virtual MenuInflater MenuInflater => new MenuInflater(this);
 
@@ -135,37 +151,64 @@ namespace Android.App
 
         public Window Window { get; } = new Window();
 
-        public bool IsFinishing { get; private set; }
+        public bool IsFinishing { get; internal set; }
+
+        public bool IsDestroyed => State == ActivityState.Destroyed;
 
         /// <summary>
         /// The view set as content, the root of everything FindViewById searches.
         /// </summary>
         public View ContentView => _contentView;
 
+        /// <summary>
+        /// The options menu the device made with OnCreateOptionsMenu (null until then or when it declined one).
+        /// </summary>
+        public IMenu OptionsMenu { get; private set; }
+
         public View CurrentFocus { get; set; }
+
+        internal ActivityState State { get; private set; }
 
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
+            Application?.Dispatch(c => c.OnActivityCreated(this, savedInstanceState));
         }
 
         protected virtual void OnStart()
+        {
+            Application?.Dispatch(c => c.OnActivityStarted(this));
+        }
+
+        protected virtual void OnPostCreate(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnRestart()
         {
         }
 
         protected virtual void OnResume()
         {
+            Application?.Dispatch(c => c.OnActivityResumed(this));
+        }
+
+        protected virtual void OnPostResume()
+        {
         }
 
         protected virtual void OnPause()
         {
+            Application?.Dispatch(c => c.OnActivityPaused(this));
         }
 
         protected virtual void OnStop()
         {
+            Application?.Dispatch(c => c.OnActivityStopped(this));
         }
 
         protected virtual void OnDestroy()
         {
+            Application?.Dispatch(c => c.OnActivityDestroyed(this));
         }
 
         public virtual bool OnCreateOptionsMenu(IMenu menu)
@@ -176,6 +219,20 @@ namespace Android.App
         public virtual bool OnOptionsItemSelected(IMenuItem item)
         {
             return false;
+        }
+
+        /// <summary>
+        /// The options menu is made again (after the work on the UI thread that asked for it).
+        /// </summary>
+        public virtual void InvalidateOptionsMenu()
+        {
+            MainThread.Current.Post(() =>
+            {
+                if (State != ActivityState.Destroyed && OptionsMenu != null)
+                {
+                    PerformCreateOptionsMenu();
+                }
+            });
         }
 
         public virtual void OnBackPressed()
@@ -205,16 +262,92 @@ namespace Android.App
         }
 
         /// <summary>
-        /// The device has one thread that plays the user, so the action runs at once on the caller's thread.
+        /// Runs at once on the device's UI thread; from any other thread the action is posted to it.
         /// </summary>
         public void RunOnUiThread(Action action)
         {
-            action();
+            if (MainThread.IsOnMainThread)
+            {
+                action();
+            }
+            else
+            {
+                MainThread.Current.Post(action);
+            }
         }
 
+        /// <summary>
+        /// The activity leaves the stack once the current work on the UI thread is done.
+        /// </summary>
         public virtual void Finish()
         {
+            if (IsFinishing)
+            {
+                return;
+            }
             IsFinishing = true;
+            Application?.Stack.Finish(this);
+        }
+
+        internal void Attach(Application application, Intent intent)
+        {
+            Application = application;
+            BaseContext = application;
+            Intent = intent;
+        }
+
+        internal void PerformCreate()
+        {
+            OnCreate(null);
+            State = ActivityState.Created;
+        }
+
+        internal void PerformStart()
+        {
+            OnStart();
+            State = ActivityState.Started;
+        }
+
+        internal void PerformPostCreate()
+        {
+            OnPostCreate(null);
+        }
+
+        internal void PerformRestart()
+        {
+            OnRestart();
+            PerformStart();
+        }
+
+        internal void PerformResume()
+        {
+            OnResume();
+            State = ActivityState.Resumed;
+            OnPostResume();
+        }
+
+        internal void PerformPause()
+        {
+            OnPause();
+            State = ActivityState.Started;
+        }
+
+        internal void PerformStop()
+        {
+            OnStop();
+            State = ActivityState.Created;
+        }
+
+        internal void PerformDestroy()
+        {
+            OnDestroy();
+            State = ActivityState.Destroyed;
+        }
+
+        internal void PerformCreateOptionsMenu()
+        {
+            var menu = new Menu(this);
+            OptionsMenu = OnCreateOptionsMenu(menu) ? menu : null;
         }
     }
 
@@ -226,9 +359,15 @@ namespace Android.App
         public Dialog(Context context)
         {
             Context = context;
+            OwnerActivity = FindActivity(context);
         }
 
         public Context Context { get; }
+
+        /// <summary>
+        /// The activity the dialog is shown over: its context's, as Android sets it.
+        /// </summary>
+        public Activity OwnerActivity { get; set; }
 
         public Window Window { get; } = new Window();
 
@@ -274,9 +413,13 @@ namespace Android.App
             return (T)FindViewById(id);
         }
 
+        /// <summary>
+        /// The dialog goes above its activity, on the device's screen.
+        /// </summary>
         public virtual void Show()
         {
             IsShowing = true;
+            (OwnerActivity?.Application ?? Application.Context as Application)?.Stack.AddDialog(this);
         }
 
         public virtual void Dismiss()
@@ -286,6 +429,7 @@ namespace Android.App
                 return;
             }
             IsShowing = false;
+            (OwnerActivity?.Application ?? Application.Context as Application)?.Stack.RemoveDialog(this);
             DismissEvent?.Invoke(this, EventArgs.Empty);
         }
 
@@ -311,6 +455,15 @@ namespace Android.App
                 return true;
             }
             return args.Handled;
+        }
+
+        private static Activity FindActivity(Context context)
+        {
+            while (context != null && !(context is Activity))
+            {
+                context = (context as ContextWrapper)?.BaseContext;
+            }
+            return context as Activity;
         }
     }
 

@@ -89,8 +89,6 @@ namespace Android.Content
     [Register("android/content/Intent", DoNotGenerateAcw = true)]
     public class Intent : Java.Lang.Object
     {
-        private readonly Dictionary<string, string> _extras = new Dictionary<string, string>();
-
         public Intent(Context packageContext, Type type)
         {
             Context = packageContext;
@@ -104,7 +102,12 @@ namespace Android.Content
         /// </summary>
         public Type ComponentType { get; }
 
-        public ActivityFlags Flags { get; private set; }
+        public ActivityFlags Flags { get; set; }
+
+        /// <summary>
+        /// The extras put in, or null when there are none.
+        /// </summary>
+        public Android.OS.Bundle Extras { get; private set; }
 
         public Intent AddFlags(ActivityFlags flags)
         {
@@ -112,15 +115,36 @@ namespace Android.Content
             return this;
         }
 
+        public Intent SetFlags(ActivityFlags flags)
+        {
+            Flags = flags;
+            return this;
+        }
+
         public Intent PutExtra(string name, string value)
         {
-            _extras[name] = value;
+            (Extras ?? (Extras = new Android.OS.Bundle())).PutString(name, value);
+            return this;
+        }
+
+        public Intent PutExtras(Android.OS.Bundle extras)
+        {
+            (Extras ?? (Extras = new Android.OS.Bundle())).PutAll(extras);
             return this;
         }
 
         public string GetStringExtra(string name)
         {
-            return _extras.TryGetValue(name, out var value) ? value : null;
+            return Extras?.GetString(name);
+        }
+    }
+
+    [Register("android/content/ActivityNotFoundException", DoNotGenerateAcw = true)]
+    public class ActivityNotFoundException : Java.Lang.RuntimeException
+    {
+        public ActivityNotFoundException(string name)
+            : base(name)
+        {
         }
     }
 

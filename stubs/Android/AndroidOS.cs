@@ -23,6 +23,14 @@ namespace Android.OS
         {
             return _values.ContainsKey(key);
         }
+
+        public void PutAll(Bundle bundle)
+        {
+            foreach (var pair in bundle._values)
+            {
+                _values[pair.Key] = pair.Value;
+            }
+        }
     }
 
     [Register("android/os/Environment", DoNotGenerateAcw = true)]

@@ -421,7 +421,22 @@ namespace Android.Views
 
         public IFactory Factory { get; set; }
 
+        /// <summary>
+        /// The inflater of the context's activity (its window's), else a new one for the context.
+        /// </summary>
         public static LayoutInflater From(Context context)
+        {
+            for (var c = context; c != null; c = (c as ContextWrapper)?.BaseContext)
+            {
+                if (c is Android.App.Activity activity)
+                {
+                    return activity.LayoutInflater;
+                }
+            }
+            return new LayoutInflater(context);
+        }
+
+        internal static LayoutInflater Create(Context context)
         {
             return new LayoutInflater(context);
         }
@@ -464,7 +479,13 @@ namespace Android.Views
 
         string TitleFormatted { get; }
 
+        bool IsVisible { get; }
+
         IMenuItem SetIcon(int iconRes);
+
+        IMenuItem SetVisible(bool visible);
+
+        IMenuItem SetTitle(string title);
     }
 
     [Register("android/view/Menu")]
@@ -477,6 +498,88 @@ namespace Android.Views
         int Size();
 
         IMenuItem GetItem(int index);
+
+        void Clear();
+    }
+
+    /// <summary>
+    /// An options menu: its items in the order they were added.
+    /// </summary>
+    internal sealed class Menu : Java.Lang.Object, IMenu
+    {
+        private readonly List<MenuItem> _items = new List<MenuItem>();
+
+        internal Menu(Context context)
+        {
+            Context = context;
+        }
+
+        internal Context Context { get; }
+
+        public IMenuItem Add(int groupId, int itemId, int order, string title)
+        {
+            var item = new MenuItem(itemId, title);
+            _items.Add(item);
+            return item;
+        }
+
+        public IMenuItem FindItem(int id)
+        {
+            return _items.FirstOrDefault(i => i.ItemId == id);
+        }
+
+        public int Size()
+        {
+            return _items.Count;
+        }
+
+        public IMenuItem GetItem(int index)
+        {
+            return _items[index];
+        }
+
+        public void Clear()
+        {
+            _items.Clear();
+        }
+    }
+
+    /// <summary>
+    /// A menu item keeps its id, title, icon (a drawable resource id, 0 for none) and whether it shows.
+    /// </summary>
+    internal sealed class MenuItem : Java.Lang.Object, IMenuItem
+    {
+        internal MenuItem(int itemId, string title)
+        {
+            ItemId = itemId;
+            TitleFormatted = title;
+        }
+
+        public int ItemId { get; }
+
+        public string TitleFormatted { get; private set; }
+
+        public bool IsVisible { get; private set; } = true;
+
+        public int IconResourceId { get; private set; }
+
+        public IMenuItem SetIcon(int iconRes)
+        {
+            IconResourceId = iconRes;
+            return this;
+        }
+
+        public IMenuItem SetVisible(bool visible)
+        {
+            IsVisible = visible;
+            return this;
+        }
+
+        public IMenuItem SetTitle(string title)
+        {
+            TitleFormatted = title;
+            return this;
+        }
     }
 
     /// <summary>
