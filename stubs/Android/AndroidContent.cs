@@ -2,6 +2,7 @@
 // interfaces and the app's resources on the device stand-in.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Graphics.Drawables;
 using Android.Runtime;
 using Android.Views;
@@ -240,9 +241,40 @@ namespace Android.Content.Res
 
         public int GetColor(int id)
         {
-            var text = Value(id, "color");
-            var argb = Convert.ToUInt32(text.TrimStart('#'), 16);
-            return text.Length <= 7 ? unchecked((int)(0xff000000u | argb)) : unchecked((int)argb);
+            return ParseColor(Value(id, "color"));
+        }
+
+        /// <summary>
+        /// "#rgb", "#argb", "#rrggbb" or "#aarrggbb" as an ARGB int.
+        /// </summary>
+        internal static int ParseColor(string text)
+        {
+            var digits = text.TrimStart('#');
+            if (digits.Length <= 4)
+            {
+                digits = string.Concat(digits.Select(c => new string(c, 2)));
+            }
+            var argb = Convert.ToUInt32(digits, 16);
+            return digits.Length <= 6 ? unchecked((int)(0xff000000u | argb)) : unchecked((int)argb);
+        }
+
+        /// <summary>
+        /// The id that a reference such as "@+id/name", "@id/name" or "@drawable/name" names; 0 for anything else
+        /// (Android's own resources included).
+        /// </summary>
+        internal int ReferenceId(string reference)
+        {
+            if (reference == null || !reference.StartsWith("@", StringComparison.Ordinal) || reference.StartsWith("@android:", StringComparison.Ordinal))
+            {
+                return 0;
+            }
+            var slash = reference.IndexOf('/');
+            if (slash < 0)
+            {
+                return 0;
+            }
+            var type = reference.Substring(1, slash - 1).TrimStart('+');
+            return GetIdentifier(reference.Substring(slash + 1), type, null);
         }
 
         public string GetString(int id)
@@ -279,7 +311,7 @@ namespace Android.Content.Res
         {
             lock (_lock)
             {
-                if (_entries != null)
+                if (_entries != null && ResourceDirectory != null)
                 {
                     return;
                 }

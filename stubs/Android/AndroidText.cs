@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android (Android.Text, Android.Text.Style, Android.Text.Method): spannable text that keeps its spans.
+// Stand-in for Mono.Android (Android.Text, Android.Text.Style, Android.Text.Method): input types, text change event
+// arguments, and spannable text that keeps its spans.
 using System.Collections.Generic;
 using Android.Runtime;
 using Java.Lang;
@@ -8,6 +9,53 @@ namespace Android.Text
     public enum SpanTypes
     {
         ExclusiveExclusive = 33
+    }
+
+    [System.Flags]
+    public enum InputTypes
+    {
+        ClassText = 0x1,
+        ClassNumber = 0x2,
+        ClassPhone = 0x3,
+        NumberVariationPassword = 0x10,
+        TextVariationEmailAddress = 0x20,
+        TextVariationPassword = 0x80,
+        TextVariationVisiblePassword = 0x90,
+        TextVariationWebPassword = 0xe0
+    }
+
+    [Register("android/text/Editable")]
+    public interface IEditable : ICharSequence
+    {
+    }
+
+    public class TextChangedEventArgs : System.EventArgs
+    {
+        public TextChangedEventArgs(IEnumerable<char> text, int start, int beforeCount, int afterCount)
+        {
+            Text = text;
+            Start = start;
+            BeforeCount = beforeCount;
+            AfterCount = afterCount;
+        }
+
+        public IEnumerable<char> Text { get; }
+
+        public int Start { get; }
+
+        public int BeforeCount { get; }
+
+        public int AfterCount { get; }
+    }
+
+    public class AfterTextChangedEventArgs : System.EventArgs
+    {
+        public AfterTextChangedEventArgs(IEditable editable)
+        {
+            Editable = editable;
+        }
+
+        public IEditable Editable { get; }
     }
 
     [Register("android/text/SpannableString", DoNotGenerateAcw = true)]

@@ -57,23 +57,29 @@ namespace Android.Views
     [Register("android/view/View", DoNotGenerateAcw = true)]
     public class View : Java.Lang.Object
     {
+        public const int NoId = -1;
+
         public View(Context context)
         {
             Context = context;
         }
 
+        /// <summary>
+        /// A view of a layout file reads its standard attributes here: id, visibility, alpha, enabled, background.
+        /// </summary>
         public View(Context context, IAttributeSet attrs)
             : this(context)
         {
+            ReadAttributes(attrs);
         }
 
         public View(Context context, IAttributeSet attrs, int defStyleAttr)
-            : this(context)
+            : this(context, attrs)
         {
         }
 
         public View(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes)
-            : this(context)
+            : this(context, attrs)
         {
         }
 
@@ -84,7 +90,7 @@ namespace Android.Views
 
         public Context Context { get; }
 
-        public int Id { get; set; } = -1;
+        public int Id { get; set; } = NoId;
 
         public ViewStates Visibility { get; set; }
 
@@ -94,7 +100,14 @@ namespace Android.Views
 
         public bool Enabled { get; set; } = true;
 
+        public Java.Lang.Object Tag { get; set; }
+
         public ViewGroup Parent { get; internal set; }
+
+        /// <summary>
+        /// Whether the view and every parent up to the root are visible.
+        /// </summary>
+        public bool IsShown => Visibility == ViewStates.Visible && (Parent == null || Parent.IsShown);
 
         public int Width => MeasuredWidth;
 
@@ -108,14 +121,26 @@ namespace Android.Views
 
         public event EventHandler Click;
 
+        public event EventHandler<LongClickEventArgs> LongClick;
+
         /// <summary>
         /// Runs the click handlers, as a tap does; true when there was one.
         /// </summary>
-        public bool PerformClick()
+        public virtual bool PerformClick()
         {
             var click = Click;
             click?.Invoke(this, EventArgs.Empty);
             return click != null;
+        }
+
+        /// <summary>
+        /// Runs the long click handlers, as a long press does; true when one handled it.
+        /// </summary>
+        public virtual bool PerformLongClick()
+        {
+            var args = new LongClickEventArgs(true);
+            LongClick?.Invoke(this, args);
+            return LongClick != null && args.Handled;
         }
 
         public virtual bool OnTouchEvent(MotionEvent e)
@@ -187,6 +212,51 @@ namespace Android.Views
         public static View Inflate(Context context, int resource, ViewGroup root)
         {
             return LayoutInflater.From(context).Inflate(resource, root);
+        }
+
+        private void ReadAttributes(IAttributeSet attrs)
+        {
+            if (attrs == null)
+            {
+                return;
+            }
+            const string android = LayoutAttributeSet.AndroidNamespace;
+            var id = attrs.GetAttributeValue(android, "id");
+            if (id != null)
+            {
+                var resolved = Android.Content.Res.Resources.App.ReferenceId(id);
+                Id = resolved != 0 ? resolved : NoId;
+            }
+            var visibility = attrs.GetAttributeValue(android, "visibility");
+            if (visibility != null)
+            {
+                Visibility = ViewAttributes.Visibility(visibility);
+            }
+            var alpha = attrs.GetAttributeValue(android, "alpha");
+            if (alpha != null)
+            {
+                Alpha = float.Parse(alpha, System.Globalization.CultureInfo.InvariantCulture);
+            }
+            var enabled = attrs.GetAttributeValue(android, "enabled");
+            if (enabled != null)
+            {
+                Enabled = enabled != "false";
+            }
+            var background = attrs.GetAttributeValue(android, "background");
+            if (background != null)
+            {
+                Background = ViewAttributes.Drawable(background);
+            }
+        }
+
+        public class LongClickEventArgs : EventArgs
+        {
+            public LongClickEventArgs(bool handled)
+            {
+                Handled = handled;
+            }
+
+            public bool Handled { get; set; }
         }
 
         public static class MeasureSpec
@@ -405,73 +475,6 @@ namespace Android.Views
         }
     }
 
-    /// <summary>
-    /// Makes views from the app's layout files. Views are found by their tag: Factory first (MvvmCross's binding
-    /// inflater sets one), then the Android.Views and Android.Widget classes of this assembly.
-    /// </summary>
-    [Register("android/view/LayoutInflater", DoNotGenerateAcw = true)]
-    public class LayoutInflater : Java.Lang.Object
-    {
-        protected LayoutInflater(Context context)
-        {
-            Context = context;
-        }
-
-        public Context Context { get; }
-
-        public IFactory Factory { get; set; }
-
-        /// <summary>
-        /// The inflater of the context's activity (its window's), else a new one for the context.
-        /// </summary>
-        public static LayoutInflater From(Context context)
-        {
-            for (var c = context; c != null; c = (c as ContextWrapper)?.BaseContext)
-            {
-                if (c is Android.App.Activity activity)
-                {
-                    return activity.LayoutInflater;
-                }
-            }
-            return new LayoutInflater(context);
-        }
-
-        internal static LayoutInflater Create(Context context)
-        {
-            return new LayoutInflater(context);
-        }
-
-        public virtual LayoutInflater CloneInContext(Context newContext)
-        {
-            return new LayoutInflater(newContext) { Factory = Factory };
-        }
-
-        public View Inflate(int resource, ViewGroup root)
-        {
-            return Inflate(resource, root, root != null);
-        }
-
-        /// <summary>
-        /// Reading the layout file is filled in with the device (next step); until then the layout is an empty frame.
-        /// </summary>
-        public virtual View Inflate(int resource, ViewGroup root, bool attachToRoot)
-        {
-            var view = new Android.Widget.FrameLayout(Context);
-            if (root != null && attachToRoot)
-            {
-                root.AddView(view);
-                return root;
-            }
-            return view;
-        }
-
-        [Register("android/view/LayoutInflater$Factory")]
-        public interface IFactory : IJavaObject
-        {
-            View OnCreateView(string name, Context context, IAttributeSet attrs);
-        }
-    }
-
     [Register("android/view/MenuItem")]
     public interface IMenuItem : IJavaObject
     {
@@ -579,24 +582,6 @@ namespace Android.Views
         {
             TitleFormatted = title;
             return this;
-        }
-    }
-
-    /// <summary>
-    /// Fills a menu from a menu resource (read with the device's layout files, next step).
-    /// </summary>
-    [Register("android/view/MenuInflater", DoNotGenerateAcw = true)]
-    public class MenuInflater : Java.Lang.Object
-    {
-        public MenuInflater(Context context)
-        {
-            Context = context;
-        }
-
-        public Context Context { get; }
-
-        public virtual void Inflate(int menuRes, IMenu menu)
-        {
         }
     }
 

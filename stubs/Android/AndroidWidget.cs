@@ -1,11 +1,13 @@
 // Stand-in for Mono.Android (Android.Widget): text, buttons, images, progress bars, layouts and the video view,
 // each keeping what it shows in plain properties.
 using System;
+using System.Linq;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Media;
 using Android.Runtime;
+using Android.Text;
 using Android.Text.Method;
 using Android.Util;
 using Android.Views;
@@ -27,16 +29,19 @@ namespace Android.Widget
         public TextView(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
+            ReadAttributes(attrs);
         }
 
         public TextView(Context context, IAttributeSet attrs, int defStyleAttr)
             : base(context, attrs, defStyleAttr)
         {
+            ReadAttributes(attrs);
         }
 
         public TextView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes)
             : base(context, attrs, defStyleAttr, defStyleRes)
         {
+            ReadAttributes(attrs);
         }
 
         protected TextView(IntPtr javaReference, JniHandleOwnership transfer)
@@ -51,7 +56,8 @@ namespace Android.Widget
         }
 
         /// <summary>
-        /// Setting the text tells OnTextChanged, as Android does.
+        /// Setting the text tells BeforeTextChanged, OnTextChanged, TextChanged and AfterTextChanged, as Android
+        /// tells its text watchers.
         /// </summary>
         public ICharSequence TextFormatted
         {
@@ -59,10 +65,24 @@ namespace Android.Widget
             set
             {
                 var before = _text.Length();
-                _text = value ?? new Java.Lang.String(string.Empty);
+                var text = value ?? new Java.Lang.String(string.Empty);
+                BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(_text.ToString(), 0, before, text.Length()));
+                _text = text;
                 OnTextChanged(_text, 0, before, _text.Length());
+                TextChanged?.Invoke(this, new TextChangedEventArgs(_text.ToString(), 0, before, _text.Length()));
+                AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new Editable(_text.ToString())));
             }
         }
+
+        public string Hint { get; set; }
+
+        public InputTypes InputType { get; set; } = InputTypes.ClassText;
+
+        public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
+
+        public event EventHandler<TextChangedEventArgs> TextChanged;
+
+        public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 
         public IMovementMethod MovementMethod { get; set; }
 
@@ -99,6 +119,83 @@ namespace Android.Widget
         public void SetCompoundDrawablesRelativeWithIntrinsicBounds(Drawable start, Drawable top, Drawable end, Drawable bottom)
         {
             SetCompoundDrawables(start, top, end, bottom);
+        }
+
+        /// <summary>
+        /// The text attributes of a layout file: text, hint, textColor, inputType.
+        /// </summary>
+        private void ReadAttributes(IAttributeSet attrs)
+        {
+            if (attrs == null)
+            {
+                return;
+            }
+            const string android = LayoutAttributeSet.AndroidNamespace;
+            var text = attrs.GetAttributeValue(android, "text");
+            if (text != null)
+            {
+                Text = ViewAttributes.Text(text);
+            }
+            var hint = attrs.GetAttributeValue(android, "hint");
+            if (hint != null)
+            {
+                Hint = ViewAttributes.Text(hint);
+            }
+            var color = ViewAttributes.Color(attrs.GetAttributeValue(android, "textColor"));
+            if (color != null)
+            {
+                SetTextColor(color.Value);
+            }
+            var inputType = attrs.GetAttributeValue(android, "inputType");
+            if (inputType != null)
+            {
+                InputType = inputType.Split('|').Aggregate((InputTypes)0, (types, name) => types | InputTypeOf(name.Trim()));
+            }
+        }
+
+        private static InputTypes InputTypeOf(string name)
+        {
+            switch (name)
+            {
+                case "textPassword":
+                    return InputTypes.ClassText | InputTypes.TextVariationPassword;
+                case "textVisiblePassword":
+                    return InputTypes.ClassText | InputTypes.TextVariationVisiblePassword;
+                case "textWebPassword":
+                    return InputTypes.ClassText | InputTypes.TextVariationWebPassword;
+                case "textEmailAddress":
+                    return InputTypes.ClassText | InputTypes.TextVariationEmailAddress;
+                case "number":
+                    return InputTypes.ClassNumber;
+                case "numberPassword":
+                    return InputTypes.ClassNumber | InputTypes.NumberVariationPassword;
+                case "phone":
+                    return InputTypes.ClassPhone;
+                case "none":
+                    return 0;
+                default:
+                    return InputTypes.ClassText;
+            }
+        }
+
+        private sealed class Editable : Java.Lang.Object, IEditable
+        {
+            private readonly string _text;
+
+            public Editable(string text)
+            {
+                _text = text;
+            }
+
+            public int Length()
+            {
+                return _text.Length;
+            }
+
+            public override string ToString()
+            {
+                return _text;
+            }
         }
     }
 
@@ -144,8 +241,98 @@ namespace Android.Widget
         {
         }
 
+        public Button(Context context, IAttributeSet attrs, int defStyleAttr)
+            : base(context, attrs, defStyleAttr)
+        {
+        }
+
         protected Button(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
+        {
+        }
+    }
+
+    /// <summary>
+    /// A button that is checked or not; a tap toggles it before the click handlers run.
+    /// </summary>
+    [Register("android/widget/CompoundButton", DoNotGenerateAcw = true)]
+    public abstract class CompoundButton : Button
+    {
+        private bool _checked;
+
+        protected CompoundButton(Context context)
+            : base(context)
+        {
+        }
+
+        protected CompoundButton(Context context, IAttributeSet attrs)
+            : base(context, attrs)
+        {
+            Checked = attrs?.GetAttributeValue(LayoutAttributeSet.AndroidNamespace, "checked") == "true";
+        }
+
+        public bool Checked
+        {
+            get => _checked;
+            set
+            {
+                if (_checked == value)
+                {
+                    return;
+                }
+                _checked = value;
+                CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+            }
+        }
+
+        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+        public void Toggle()
+        {
+            Checked = !Checked;
+        }
+
+        public override bool PerformClick()
+        {
+            Toggle();
+            return base.PerformClick();
+        }
+
+        public class CheckedChangeEventArgs : EventArgs
+        {
+            public CheckedChangeEventArgs(bool isChecked)
+            {
+                IsChecked = isChecked;
+            }
+
+            public bool IsChecked { get; }
+        }
+    }
+
+    [Register("android/widget/CheckBox", DoNotGenerateAcw = true)]
+    public class CheckBox : CompoundButton
+    {
+        public CheckBox(Context context)
+            : base(context)
+        {
+        }
+
+        public CheckBox(Context context, IAttributeSet attrs)
+            : base(context, attrs)
+        {
+        }
+    }
+
+    [Register("android/widget/Switch", DoNotGenerateAcw = true)]
+    public class Switch : CompoundButton
+    {
+        public Switch(Context context)
+            : base(context)
+        {
+        }
+
+        public Switch(Context context, IAttributeSet attrs)
+            : base(context, attrs)
         {
         }
     }
@@ -164,11 +351,13 @@ namespace Android.Widget
         public ImageView(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
+            ReadAttributes(attrs);
         }
 
         public ImageView(Context context, IAttributeSet attrs, int defStyleAttr)
             : base(context, attrs, defStyleAttr)
         {
+            ReadAttributes(attrs);
         }
 
         protected ImageView(IntPtr javaReference, JniHandleOwnership transfer)
@@ -215,6 +404,15 @@ namespace Android.Widget
             Bitmap = bitmap;
             ImageUri = uri;
         }
+
+        private void ReadAttributes(IAttributeSet attrs)
+        {
+            var source = attrs?.GetAttributeValue(LayoutAttributeSet.AndroidNamespace, "src");
+            if (source != null)
+            {
+                SetImageDrawable(ViewAttributes.Drawable(source));
+            }
+        }
     }
 
     [Register("android/widget/ProgressBar", DoNotGenerateAcw = true)]
@@ -228,6 +426,7 @@ namespace Android.Widget
         public ProgressBar(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
+            Indeterminate = attrs?.GetAttributeValue(LayoutAttributeSet.AndroidNamespace, "indeterminate") == "true";
         }
 
         public bool Indeterminate { get; set; }
@@ -268,6 +467,7 @@ namespace Android.Widget
         public LinearLayout(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
+            Orientation = attrs?.GetAttributeValue(LayoutAttributeSet.AndroidNamespace, "orientation") == "vertical" ? Orientation.Vertical : Orientation.Horizontal;
         }
 
         protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer)

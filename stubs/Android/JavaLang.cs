@@ -83,6 +83,14 @@ namespace Java.Lang
         {
         }
 
+        /// <summary>
+        /// A failure caused by another (.NET or Java) exception, kept as the inner exception.
+        /// </summary>
+        protected Throwable(string message, System.Exception innerException)
+            : base(message, innerException)
+        {
+        }
+
         protected Throwable(IntPtr javaReference, JniHandleOwnership transfer)
         {
             _handle = javaReference;
@@ -127,6 +135,14 @@ namespace Java.Lang
         {
         }
 
+        /// <summary>
+        /// A failure caused by another (.NET or Java) exception, kept as the inner exception.
+        /// </summary>
+        protected Exception(string message, System.Exception innerException)
+            : base(message, innerException)
+        {
+        }
+
         protected Exception(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
@@ -142,6 +158,14 @@ namespace Java.Lang
 
         public RuntimeException(string message)
             : base(message)
+        {
+        }
+
+        /// <summary>
+        /// A failure caused by another (.NET or Java) exception, kept as the inner exception.
+        /// </summary>
+        protected RuntimeException(string message, System.Exception innerException)
+            : base(message, innerException)
         {
         }
 
