@@ -422,6 +422,14 @@ namespace Android.App
             (OwnerActivity?.Application ?? Application.Context as Application)?.Stack.AddDialog(this);
         }
 
+        /// <summary>
+        /// Out of sight, not dismissed: Show brings it back.
+        /// </summary>
+        public void Hide()
+        {
+            (OwnerActivity?.Application ?? Application.Context as Application)?.Stack.RemoveDialog(this);
+        }
+
         public virtual void Dismiss()
         {
             if (!IsShowing)

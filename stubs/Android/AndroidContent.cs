@@ -282,9 +282,13 @@ namespace Android.Content.Res
             return Value(id, "string");
         }
 
+        /// <summary>
+        /// A drawable that remembers its resource (a colour resource gives its colour); an unknown id is a
+        /// NotFoundException, as in Android.
+        /// </summary>
         public Drawable GetDrawable(int id)
         {
-            return new Drawable(id);
+            return Entry(id).Type == "color" ? new Android.Graphics.Drawables.ColorDrawable(new Android.Graphics.Color(GetColor(id))) : new Drawable(id);
         }
 
         private (string Type, string Name) Entry(int id)

@@ -2,6 +2,7 @@
 // and its tabs, and the bottom sheet dialog fragment.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -11,10 +12,16 @@ using Android.Views;
 
 namespace Google.Android.Material.Tabs
 {
+    /// <summary>
+    /// A row of tabs, each with a text or a custom view; set up with a view pager, it has one tab per page, titled
+    /// with the page title, and the pager and the selected tab follow each other.
+    /// </summary>
     [Register("com/google/android/material/tabs/TabLayout", DoNotGenerateAcw = true)]
     public class TabLayout : ViewGroup
     {
         private readonly List<Tab> _tabs = new List<Tab>();
+        private AndroidX.ViewPager.Widget.ViewPager _viewPager;
+        private PageListener _pageListener;
 
         public TabLayout(Context context)
             : base(context)
@@ -32,6 +39,10 @@ namespace Google.Android.Material.Tabs
 
         public event EventHandler<TabSelectedEventArgs> TabSelected;
 
+        public event EventHandler<TabUnselectedEventArgs> TabUnselected;
+
+        public event EventHandler<TabReselectedEventArgs> TabReselected;
+
         public Tab NewTab()
         {
             return new Tab(this);
@@ -42,7 +53,7 @@ namespace Google.Android.Material.Tabs
             _tabs.Add(tab);
             if (SelectedTabPosition < 0)
             {
-                SelectedTabPosition = 0;
+                Select(tab);
             }
         }
 
@@ -60,6 +71,7 @@ namespace Google.Android.Material.Tabs
             {
                 throw new Java.Lang.IndexOutOfBoundsException("Index: " + position + ", Size: " + _tabs.Count);
             }
+            _tabs[position].SetCustomView(null);
             _tabs.RemoveAt(position);
             if (SelectedTabPosition >= _tabs.Count)
             {
@@ -67,15 +79,85 @@ namespace Google.Android.Material.Tabs
             }
         }
 
-        internal void Select(Tab tab)
+        public void RemoveAllTabs()
         {
-            var position = _tabs.IndexOf(tab);
-            if (position < 0 || position == SelectedTabPosition)
+            while (_tabs.Count > 0)
+            {
+                RemoveTabAt(_tabs.Count - 1);
+            }
+            SelectedTabPosition = -1;
+        }
+
+        /// <summary>
+        /// One tab per page of the pager's adapter, made again when its pages change; a tab selected sets the
+        /// pager's page, a page selected selects its tab.
+        /// </summary>
+        public void SetupWithViewPager(AndroidX.ViewPager.Widget.ViewPager viewPager)
+        {
+            if (_viewPager != null)
+            {
+                _viewPager.RemoveOnPageChangeListener(_pageListener);
+                _viewPager.AdapterChanged -= OnPagesChanged;
+                _viewPager.DataChanged -= OnPagesChanged;
+            }
+            _viewPager = viewPager;
+            if (viewPager == null)
             {
                 return;
             }
+            _pageListener = new PageListener(this);
+            viewPager.AddOnPageChangeListener(_pageListener);
+            viewPager.AdapterChanged += OnPagesChanged;
+            viewPager.DataChanged += OnPagesChanged;
+            OnPagesChanged(viewPager, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// This view or one in the tabs' custom views.
+        /// </summary>
+        public override View FindViewById(int id)
+        {
+            return base.FindViewById(id) ?? _tabs.Select(t => t.CustomView?.FindViewById(id)).FirstOrDefault(v => v != null);
+        }
+
+        internal void Select(Tab tab)
+        {
+            var position = _tabs.IndexOf(tab);
+            if (position < 0)
+            {
+                return;
+            }
+            if (position == SelectedTabPosition)
+            {
+                TabReselected?.Invoke(this, new TabReselectedEventArgs(tab));
+                return;
+            }
+            var previous = GetTabAt(SelectedTabPosition);
             SelectedTabPosition = position;
+            if (previous != null)
+            {
+                TabUnselected?.Invoke(this, new TabUnselectedEventArgs(previous));
+            }
             TabSelected?.Invoke(this, new TabSelectedEventArgs(tab));
+            if (_viewPager != null && _viewPager.CurrentItem != position)
+            {
+                _viewPager.SetCurrentItem(position, true);
+            }
+        }
+
+        private void OnPagesChanged(object sender, EventArgs e)
+        {
+            RemoveAllTabs();
+            var adapter = _viewPager.Adapter;
+            if (adapter == null)
+            {
+                return;
+            }
+            for (var i = 0; i < adapter.Count; i++)
+            {
+                _tabs.Add(NewTab().SetText(adapter.GetPageTitle(i)));
+            }
+            SelectedTabPosition = _tabs.Count > 0 ? Math.Min(_viewPager.CurrentItem, _tabs.Count - 1) : -1;
         }
 
         [Register("com/google/android/material/tabs/TabLayout$Tab", DoNotGenerateAcw = true)]
@@ -94,15 +176,29 @@ namespace Google.Android.Material.Tabs
 
             public int Position => _parent._tabs.IndexOf(this);
 
+            public bool IsSelected => Position >= 0 && Position == _parent.SelectedTabPosition;
+
             public Tab SetText(string text)
             {
                 Text = text;
                 return this;
             }
 
+            /// <summary>
+            /// The view shows in the tab in place of its text.
+            /// </summary>
             public Tab SetCustomView(View view)
             {
+                if (CustomView != null && CustomView.Parent == _parent)
+                {
+                    CustomView.Parent = null;
+                }
                 CustomView = view;
+                if (view != null)
+                {
+                    view.Parent?.RemoveView(view);
+                    view.Parent = _parent;
+                }
                 return this;
             }
 
@@ -120,6 +216,53 @@ namespace Google.Android.Material.Tabs
             }
 
             public Tab Tab { get; }
+        }
+
+        public class TabUnselectedEventArgs : EventArgs
+        {
+            public TabUnselectedEventArgs(Tab tab)
+            {
+                Tab = tab;
+            }
+
+            public Tab Tab { get; }
+        }
+
+        public class TabReselectedEventArgs : EventArgs
+        {
+            public TabReselectedEventArgs(Tab tab)
+            {
+                Tab = tab;
+            }
+
+            public Tab Tab { get; }
+        }
+
+        private sealed class PageListener : Java.Lang.Object, AndroidX.ViewPager.Widget.ViewPager.IOnPageChangeListener
+        {
+            private readonly TabLayout _tabLayout;
+
+            public PageListener(TabLayout tabLayout)
+            {
+                _tabLayout = tabLayout;
+            }
+
+            public void OnPageScrollStateChanged(int state)
+            {
+            }
+
+            public void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels)
+            {
+            }
+
+            public void OnPageSelected(int position)
+            {
+                var tab = _tabLayout.GetTabAt(position);
+                if (tab != null && !tab.IsSelected)
+                {
+                    tab.Select();
+                }
+            }
         }
     }
 }

@@ -1,8 +1,8 @@
-// Stand-in for AndroidX.RecyclerView (AndroidX.RecyclerView.Widget): a recycler view that makes and binds a holder
-// per item of its adapter (the device shows every row; none is scrolled off), its adapter, holders, layout
-// managers and scroll listeners.
+// Stand-in for AndroidX.RecyclerView (AndroidX.RecyclerView.Widget): a recycler view that shows a window of rows of
+// its adapter (a holder made or reused and bound per row), its adapter, holders, layout managers and scroll listeners.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
@@ -10,13 +10,33 @@ using Android.Views;
 
 namespace AndroidX.RecyclerView.Widget
 {
+    /// <summary>
+    /// Shows a window of its adapter's rows (WindowSize at a time, from the first visible position): each row in
+    /// the window has a holder made (or reused from the recycled ones of its view type) and bound, and is a child
+    /// of the view in order; rows that leave the window are recycled. Scrolling moves the window and tells the
+    /// scroll listeners.
+    /// </summary>
     [Register("androidx/recyclerview/widget/RecyclerView", DoNotGenerateAcw = true)]
     public class RecyclerView : ViewGroup
     {
-        private readonly Dictionary<View, ViewHolder> _holders = new Dictionary<View, ViewHolder>();
+        public const int NoPosition = -1;
+
+        /// <summary>
+        /// How many rows the device's screen shows at once.
+        /// </summary>
+        internal const int WindowSize = 5;
+
+        /// <summary>
+        /// The height of a row, in pixels, for the scroll distances told to listeners.
+        /// </summary>
+        internal const int RowHeight = 100;
+
+        private readonly List<ViewHolder> _shown = new List<ViewHolder>();
+        private readonly Dictionary<int, Stack<ViewHolder>> _recycled = new Dictionary<int, Stack<ViewHolder>>();
         private readonly List<OnScrollListener> _scrollListeners = new List<OnScrollListener>();
         private Adapter _adapter;
         private LayoutManager _layoutManager;
+        private int _first;
 
         public RecyclerView(Context context)
             : base(context)
@@ -33,6 +53,13 @@ namespace AndroidX.RecyclerView.Widget
         {
         }
 
+        /// <summary>
+        /// The position of the first row shown, or NoPosition when none is.
+        /// </summary>
+        internal int FirstVisiblePosition => _shown.Count > 0 ? _shown[0].AdapterPosition : NoPosition;
+
+        internal int LastVisiblePosition => _shown.Count > 0 ? _shown[_shown.Count - 1].AdapterPosition : NoPosition;
+
         public Adapter GetAdapter()
         {
             return _adapter;
@@ -40,10 +67,16 @@ namespace AndroidX.RecyclerView.Widget
 
         public virtual void SetAdapter(Adapter adapter)
         {
-            _adapter?.Detach(this);
+            if (_adapter != null)
+            {
+                RecycleAll();
+                _adapter.Detach(this);
+            }
+            _recycled.Clear();
             _adapter = adapter;
+            _first = 0;
             _adapter?.Attach(this);
-            Rebuild();
+            Layout();
         }
 
         public LayoutManager GetLayoutManager()
@@ -65,46 +98,148 @@ namespace AndroidX.RecyclerView.Widget
             _scrollListeners.Add(listener);
         }
 
+        public void RemoveOnScrollListener(OnScrollListener listener)
+        {
+            _scrollListeners.Remove(listener);
+        }
+
+        public void ClearOnScrollListeners()
+        {
+            _scrollListeners.Clear();
+        }
+
         public ViewHolder GetChildViewHolder(View child)
         {
-            return child != null && _holders.TryGetValue(child, out var holder) ? holder : null;
+            return _shown.FirstOrDefault(h => h.ItemView == child);
+        }
+
+        public int GetChildAdapterPosition(View child)
+        {
+            return GetChildViewHolder(child)?.AdapterPosition ?? NoPosition;
+        }
+
+        public ViewHolder FindViewHolderForAdapterPosition(int position)
+        {
+            return _shown.FirstOrDefault(h => h.AdapterPosition == position);
         }
 
         /// <summary>
-        /// A scroll by (dx, dy): the device has every row on screen, so only the scroll listeners hear of it.
+        /// Moves the window the least that shows the row, then tells the scroll listeners.
+        /// </summary>
+        public virtual void ScrollToPosition(int position)
+        {
+            var first = _first;
+            if (position < first)
+            {
+                first = position;
+            }
+            else if (position >= first + WindowSize)
+            {
+                first = position - WindowSize + 1;
+            }
+            MoveWindow(first, 0);
+        }
+
+        public void SmoothScrollToPosition(int position)
+        {
+            ScrollToPosition(position);
+        }
+
+        /// <summary>
+        /// A scroll by (dx, dy) pixels: the window moves by whole rows (at least one for any vertical distance).
         /// </summary>
         public void ScrollBy(int dx, int dy)
         {
+            var rows = dy == 0 ? 0 : Math.Sign(dy) * Math.Max(1, Math.Abs(dy) / RowHeight);
+            MoveWindow(_first + rows, dx, dy);
+        }
+
+        private void MoveWindow(int first, int dx, int? dy = null)
+        {
+            var before = _first;
+            _first = first;
+            Layout();
+            var moved = dy ?? (_first - before) * RowHeight;
             foreach (var listener in _scrollListeners.ToArray())
             {
-                listener.OnScrolled(this, dx, dy);
+                listener.OnScrolled(this, dx, moved);
             }
         }
 
         /// <summary>
-        /// Recycles the rows there were and makes and binds a holder for each item.
+        /// Every row is bound again (the holders go to the recycled ones first).
         /// </summary>
-        internal void Rebuild()
+        internal void DataSetChanged()
         {
-            foreach (var holder in _holders.Values)
+            RecycleAll();
+            Layout();
+        }
+
+        internal void ItemRangeChanged(int start, int count)
+        {
+            foreach (var holder in _shown.Where(h => h.AdapterPosition >= start && h.AdapterPosition < start + count).ToList())
             {
-                _adapter?.OnViewRecycled(holder);
+                _adapter.OnBindViewHolder(holder, holder.AdapterPosition);
             }
-            _holders.Clear();
+        }
+
+        private void Layout()
+        {
+            var count = _adapter?.ItemCount ?? 0;
+            _first = Math.Max(0, Math.Min(_first, count - WindowSize));
+            var last = Math.Min(count, _first + WindowSize) - 1;
+            foreach (var holder in _shown.Where(h => h.AdapterPosition < _first || h.AdapterPosition > last).ToList())
+            {
+                Recycle(holder);
+            }
+            for (var position = _first; position <= last; position++)
+            {
+                if (FindViewHolderForAdapterPosition(position) == null)
+                {
+                    var viewType = _adapter.GetItemViewType(position);
+                    var holder = Obtain(viewType);
+                    holder.AdapterPosition = position;
+                    _shown.Add(holder);
+                    _adapter.OnBindViewHolder(holder, position);
+                }
+            }
+            _shown.Sort((a, b) => a.AdapterPosition.CompareTo(b.AdapterPosition));
             RemoveAllViews();
-            if (_adapter == null)
+            foreach (var holder in _shown)
             {
-                return;
-            }
-            for (var position = 0; position < _adapter.ItemCount; position++)
-            {
-                var viewType = _adapter.GetItemViewType(position);
-                var holder = _adapter.OnCreateViewHolder(this, viewType);
-                holder.ItemViewType = viewType;
-                holder.AdapterPosition = position;
-                _adapter.OnBindViewHolder(holder, position);
-                _holders[holder.ItemView] = holder;
                 AddView(holder.ItemView);
+            }
+        }
+
+        private ViewHolder Obtain(int viewType)
+        {
+            if (_recycled.TryGetValue(viewType, out var pool) && pool.Count > 0)
+            {
+                return pool.Pop();
+            }
+            var holder = _adapter.OnCreateViewHolder(this, viewType);
+            holder.ItemViewType = viewType;
+            return holder;
+        }
+
+        private void Recycle(ViewHolder holder)
+        {
+            _shown.Remove(holder);
+            RemoveView(holder.ItemView);
+            _adapter?.OnViewRecycled(holder);
+            holder.AdapterPosition = NoPosition;
+            if (!_recycled.TryGetValue(holder.ItemViewType, out var pool))
+            {
+                _recycled[holder.ItemViewType] = pool = new Stack<ViewHolder>();
+            }
+            pool.Push(holder);
+        }
+
+        private void RecycleAll()
+        {
+            foreach (var holder in _shown.ToList())
+            {
+                Recycle(holder);
             }
         }
 
@@ -138,14 +273,46 @@ namespace AndroidX.RecyclerView.Widget
             }
 
             /// <summary>
-            /// Every change remakes the rows of the recycler views that show this adapter.
+            /// The recycler views showing this adapter bind their rows again.
             /// </summary>
             public void NotifyDataSetChanged()
             {
-                foreach (var recyclerView in _recyclerViews.ToArray())
-                {
-                    recyclerView.Rebuild();
-                }
+                ForEach(r => r.DataSetChanged());
+            }
+
+            public void NotifyItemChanged(int position)
+            {
+                NotifyItemRangeChanged(position, 1);
+            }
+
+            public void NotifyItemRangeChanged(int positionStart, int itemCount)
+            {
+                ForEach(r => r.ItemRangeChanged(positionStart, itemCount));
+            }
+
+            public void NotifyItemInserted(int position)
+            {
+                NotifyDataSetChanged();
+            }
+
+            public void NotifyItemRangeInserted(int positionStart, int itemCount)
+            {
+                NotifyDataSetChanged();
+            }
+
+            public void NotifyItemRemoved(int position)
+            {
+                NotifyDataSetChanged();
+            }
+
+            public void NotifyItemRangeRemoved(int positionStart, int itemCount)
+            {
+                NotifyDataSetChanged();
+            }
+
+            public void NotifyItemMoved(int fromPosition, int toPosition)
+            {
+                NotifyDataSetChanged();
             }
 
             internal void Attach(RecyclerView recyclerView)
@@ -156,6 +323,14 @@ namespace AndroidX.RecyclerView.Widget
             internal void Detach(RecyclerView recyclerView)
             {
                 _recyclerViews.Remove(recyclerView);
+            }
+
+            private void ForEach(Action<RecyclerView> action)
+            {
+                foreach (var recyclerView in _recyclerViews.ToArray())
+                {
+                    action(recyclerView);
+                }
             }
         }
 
@@ -174,7 +349,9 @@ namespace AndroidX.RecyclerView.Widget
 
             public View ItemView { get; }
 
-            public int AdapterPosition { get; internal set; } = -1;
+            public int AdapterPosition { get; internal set; } = NoPosition;
+
+            public int LayoutPosition => AdapterPosition;
 
             public int ItemViewType { get; internal set; }
         }
@@ -183,6 +360,15 @@ namespace AndroidX.RecyclerView.Widget
         public abstract class LayoutManager : Java.Lang.Object
         {
             internal RecyclerView RecyclerView { get; set; }
+
+            public int ChildCount => RecyclerView?.ChildCount ?? 0;
+
+            public int ItemCount => RecyclerView?.GetAdapter()?.ItemCount ?? 0;
+
+            public virtual void ScrollToPosition(int position)
+            {
+                RecyclerView?.ScrollToPosition(position);
+            }
         }
 
         [Register("androidx/recyclerview/widget/RecyclerView$OnScrollListener", DoNotGenerateAcw = true)]
@@ -201,16 +387,50 @@ namespace AndroidX.RecyclerView.Widget
     [Register("androidx/recyclerview/widget/LinearLayoutManager", DoNotGenerateAcw = true)]
     public class LinearLayoutManager : RecyclerView.LayoutManager
     {
+        public const int Horizontal = 0;
+        public const int Vertical = 1;
+
         public LinearLayoutManager(Context context)
+            : this(context, Vertical, false)
         {
         }
 
+        public LinearLayoutManager(Context context, int orientation, bool reverseLayout)
+        {
+            Orientation = orientation;
+            ReverseLayout = reverseLayout;
+        }
+
+        public int Orientation { get; set; }
+
+        public bool ReverseLayout { get; set; }
+
         /// <summary>
-        /// Every row is on the device's screen: the first one, or -1 when there is none.
+        /// The first row in the recycler view's window, or NoPosition when it shows none.
         /// </summary>
         public int FindFirstVisibleItemPosition()
         {
-            return RecyclerView != null && RecyclerView.ChildCount > 0 ? 0 : -1;
+            return RecyclerView?.FirstVisiblePosition ?? RecyclerView.NoPosition;
+        }
+
+        public int FindLastVisibleItemPosition()
+        {
+            return RecyclerView?.LastVisiblePosition ?? RecyclerView.NoPosition;
+        }
+
+        public int FindFirstCompletelyVisibleItemPosition()
+        {
+            return FindFirstVisibleItemPosition();
+        }
+
+        public int FindLastCompletelyVisibleItemPosition()
+        {
+            return FindLastVisibleItemPosition();
+        }
+
+        public void ScrollToPositionWithOffset(int position, int offset)
+        {
+            ScrollToPosition(position);
         }
     }
 }
