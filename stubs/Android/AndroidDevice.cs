@@ -116,8 +116,8 @@ namespace Android.OS
         }
 
         /// <summary>
-        /// Waits until nothing is queued or running and nothing has run for the quiet time; false when the timeout
-        /// passes first.
+        /// Waits until nothing is queued or running here, no work waits for the thread pool, and nothing has run here
+        /// for the quiet time; false when the timeout passes first.
         /// </summary>
         internal bool WaitForIdle(TimeSpan quiet, TimeSpan timeout)
         {
@@ -126,7 +126,8 @@ namespace Android.OS
             {
                 lock (_lock)
                 {
-                    if (_quit || (_queue.Count == 0 && !_running && System.Environment.TickCount64 - _lastActivity >= quiet.TotalMilliseconds))
+                    if (_quit || (_queue.Count == 0 && !_running && ThreadPool.PendingWorkItemCount == 0
+                        && System.Environment.TickCount64 - _lastActivity >= quiet.TotalMilliseconds))
                     {
                         return true;
                     }

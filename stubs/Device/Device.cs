@@ -51,7 +51,15 @@ namespace AndroidDevice
         /// <summary>
         /// The activity on top of the stack, or null when none is left.
         /// </summary>
-        public Activity TopActivity => Application.Stack.Top;
+        public Activity TopActivity
+        {
+            get
+            {
+                Activity top = null;
+                _main.Invoke(() => top = Application.Stack.Top);
+                return top;
+            }
+        }
 
         /// <summary>
         /// Starts the app of the assembly as Android does: its [Application] class, made with (IntPtr.Zero,
@@ -149,7 +157,8 @@ namespace AndroidDevice
             {
                 var row = List(list).FindViewHolderForAdapterPosition(n)?.ItemView
                     ?? throw new DeviceException("row " + n + " of " + list + " is not shown");
-                var target = id == null ? row : ScreenPrinter.Shown(row).FirstOrDefault(v => v.Id == IdOf(id))
+                var viewId = id == null ? View.NoId : IdOf(id);
+                var target = id == null ? row : ScreenPrinter.Shown(row).FirstOrDefault(v => v.Id == viewId)
                     ?? throw new DeviceException("no " + id + " in row " + n + " of " + list);
                 Click(Enabled(target, id ?? list));
             });
