@@ -24,8 +24,8 @@ namespace AndroidDevice
     /// `id-name Type "text"` (an edit text's text, or its hint; a password as dots), image views their drawable
     /// (@drawable/name, a colour, a uri or a bitmap's size), video views their source, check boxes checked or not, a
     /// disabled view "disabled". Views without an id print only when they have text. A fragment's view comes under
-    /// "fragment Name", a view pager shows its current page only, a tab layout its tabs ("tab N "title" selected"
-    /// with the tab's own view under it), a list its rows shown ("[n]" with the row's views under it). Then the
+    /// "fragment Name", a view pager shows its current page only, a tab layout its tabs ("tab N "title" selected",
+    /// or the tab's own view under "tab N"), a list its rows shown ("[n]" with the row's views under it). Then the
     /// options menu ("menu id "title""), then each dialog ("dialog Name" with its views). Invisible and gone views
     /// print nothing, nor do their children.
     /// </summary>
@@ -130,7 +130,7 @@ namespace AndroidDevice
                     for (var i = 0; i < tabs.TabCount; i++)
                     {
                         var tab = tabs.GetTabAt(i);
-                        lines.Add(Indent(depth) + "tab " + i + " " + Quote(TabTitle(tab)) + (tab.IsSelected ? " selected" : string.Empty));
+                        lines.Add(Indent(depth) + "tab " + i + (tab.CustomView == null ? " " + Quote(tab.Text ?? string.Empty) : string.Empty) + (tab.IsSelected ? " selected" : string.Empty));
                         if (tab.CustomView != null)
                         {
                             PrintView(tab.CustomView, depth + 1, fragments, lines);
@@ -241,15 +241,6 @@ namespace AndroidDevice
                 default:
                     return drawable.ResourceId != 0 ? " @drawable/" + ResourceName(drawable.ResourceId) : " drawable";
             }
-        }
-
-        private static string TabTitle(TabLayout.Tab tab)
-        {
-            if (tab.Text != null)
-            {
-                return tab.Text;
-            }
-            return Shown(tab.CustomView).OfType<TextView>().Select(t => t.Text).FirstOrDefault(t => !string.IsNullOrEmpty(t)) ?? string.Empty;
         }
 
         private static string IdName(int id)
