@@ -2,6 +2,7 @@
 // interfaces and the app's resources on the device stand-in.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Graphics.Drawables;
 using Android.Runtime;
 using Android.Views;
@@ -89,8 +90,6 @@ namespace Android.Content
     [Register("android/content/Intent", DoNotGenerateAcw = true)]
     public class Intent : Java.Lang.Object
     {
-        private readonly Dictionary<string, string> _extras = new Dictionary<string, string>();
-
         public Intent(Context packageContext, Type type)
         {
             Context = packageContext;
@@ -104,7 +103,12 @@ namespace Android.Content
         /// </summary>
         public Type ComponentType { get; }
 
-        public ActivityFlags Flags { get; private set; }
+        public ActivityFlags Flags { get; set; }
+
+        /// <summary>
+        /// The extras put in, or null when there are none.
+        /// </summary>
+        public Android.OS.Bundle Extras { get; private set; }
 
         public Intent AddFlags(ActivityFlags flags)
         {
@@ -112,15 +116,36 @@ namespace Android.Content
             return this;
         }
 
+        public Intent SetFlags(ActivityFlags flags)
+        {
+            Flags = flags;
+            return this;
+        }
+
         public Intent PutExtra(string name, string value)
         {
-            _extras[name] = value;
+            (Extras ?? (Extras = new Android.OS.Bundle())).PutString(name, value);
+            return this;
+        }
+
+        public Intent PutExtras(Android.OS.Bundle extras)
+        {
+            (Extras ?? (Extras = new Android.OS.Bundle())).PutAll(extras);
             return this;
         }
 
         public string GetStringExtra(string name)
         {
-            return _extras.TryGetValue(name, out var value) ? value : null;
+            return Extras?.GetString(name);
+        }
+    }
+
+    [Register("android/content/ActivityNotFoundException", DoNotGenerateAcw = true)]
+    public class ActivityNotFoundException : Java.Lang.RuntimeException
+    {
+        public ActivityNotFoundException(string name)
+            : base(name)
+        {
         }
     }
 
@@ -216,9 +241,40 @@ namespace Android.Content.Res
 
         public int GetColor(int id)
         {
-            var text = Value(id, "color");
-            var argb = Convert.ToUInt32(text.TrimStart('#'), 16);
-            return text.Length <= 7 ? unchecked((int)(0xff000000u | argb)) : unchecked((int)argb);
+            return ParseColor(Value(id, "color"));
+        }
+
+        /// <summary>
+        /// "#rgb", "#argb", "#rrggbb" or "#aarrggbb" as an ARGB int.
+        /// </summary>
+        internal static int ParseColor(string text)
+        {
+            var digits = text.TrimStart('#');
+            if (digits.Length <= 4)
+            {
+                digits = string.Concat(digits.Select(c => new string(c, 2)));
+            }
+            var argb = Convert.ToUInt32(digits, 16);
+            return digits.Length <= 6 ? unchecked((int)(0xff000000u | argb)) : unchecked((int)argb);
+        }
+
+        /// <summary>
+        /// The id that a reference such as "@+id/name", "@id/name" or "@drawable/name" names; 0 for anything else
+        /// (Android's own resources included).
+        /// </summary>
+        internal int ReferenceId(string reference)
+        {
+            if (reference == null || !reference.StartsWith("@", StringComparison.Ordinal) || reference.StartsWith("@android:", StringComparison.Ordinal))
+            {
+                return 0;
+            }
+            var slash = reference.IndexOf('/');
+            if (slash < 0)
+            {
+                return 0;
+            }
+            var type = reference.Substring(1, slash - 1).TrimStart('+');
+            return GetIdentifier(reference.Substring(slash + 1), type, null);
         }
 
         public string GetString(int id)
@@ -226,9 +282,13 @@ namespace Android.Content.Res
             return Value(id, "string");
         }
 
+        /// <summary>
+        /// A drawable that remembers its resource (a colour resource gives its colour); an unknown id is a
+        /// NotFoundException, as in Android.
+        /// </summary>
         public Drawable GetDrawable(int id)
         {
-            return new Drawable(id);
+            return Entry(id).Type == "color" ? new Android.Graphics.Drawables.ColorDrawable(new Android.Graphics.Color(GetColor(id))) : new Drawable(id);
         }
 
         private (string Type, string Name) Entry(int id)
@@ -255,7 +315,7 @@ namespace Android.Content.Res
         {
             lock (_lock)
             {
-                if (_entries != null)
+                if (_entries != null && ResourceDirectory != null)
                 {
                     return;
                 }
