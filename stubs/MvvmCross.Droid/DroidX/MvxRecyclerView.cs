@@ -13,8 +13,8 @@ using Android.Util;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using MvvmCross.Binding.BindingContext;
-using MvvmCross.Platforms.Android;
 using MvvmCross.DroidX.RecyclerView.ItemTemplates;
+using MvvmCross.Platforms.Android;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 
 namespace MvvmCross.DroidX.RecyclerView.ItemTemplates
