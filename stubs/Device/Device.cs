@@ -105,6 +105,15 @@ namespace AndroidDevice
         }
 
         /// <summary>
+        /// Runs the action on the UI thread, as the system acts on an app from outside it, then waits for the app to
+        /// settle; a test resets the app between its cases this way.
+        /// </summary>
+        public void Run(Action action)
+        {
+            Command(action);
+        }
+
+        /// <summary>
         /// The text of the view shown with that id (a text view's text, else null).
         /// </summary>
         public string Text(string id)

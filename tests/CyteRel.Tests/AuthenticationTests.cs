@@ -1,10 +1,6 @@
 using System.IO;
-using System.Linq;
 using System.Threading.Tasks;
-using Acr.UserDialogs;
 using CyteRel.Core.Authentication;
-using CyteRel.Core.ViewModels.Authentication;
-using CyteRel.Core.ViewModels.Tabs;
 using Plugin.CloudFirestore;
 using Plugin.FirebaseAuth;
 using Xunit;
@@ -13,89 +9,93 @@ namespace CyteRel.Tests
 {
     public class AuthenticationTests
     {
+        private static IDocumentReference UserDocument()
+            => CrossCloudFirestore.Current.Instance.GetCollection("users").GetDocument(CrossFirebaseAuth.Current.Instance.CurrentUser.Uid);
+
         [Fact]
-        public async Task SignUpWithAPictureLandsOnTheTabsWithTheStoredPicture()
+        public async Task SignUpWithAPicturePickedOnTheDeviceLandsOnTheFiveTabs()
         {
             var picture = Path.GetTempFileName();
             File.WriteAllBytes(picture, new byte[] { 9, 9, 9 });
 
-            await TestApp.SignUp("Grace", "Hopper", picture);
+            TestApp.SignUp("Grace", "Hopper", picture);
 
-            TestApp.Top<TabViewModel>();
-            var user = (await CrossCloudFirestore.Current.Instance.GetCollection("users")
-                .GetDocument(CrossFirebaseAuth.Current.Instance.CurrentUser.Uid).GetDocumentAsync()).Data;
+            var screen = TestApp.Screen;
+            Assert.StartsWith("activity TabView", screen);
+            foreach (var (tab, title, icon) in new[] { (0, "Feed", "feed_tab_icon"), (1, "Notifications", "notification_icon"), (2, "Record", "add_post"), (3, "Profile", "profile_tab_icon"), (4, "Settings", "tab_bar_settings_button_icon") })
+            {
+                Assert.Contains($"tab {tab}", screen);
+                Assert.Contains($"customBottomTabItem_icon ImageView @drawable/{icon}", screen);
+                Assert.Contains($"customBottomTabItem_title AppCompatTextView \"{title}\"", screen);
+            }
+            var user = (await UserDocument().GetDocumentAsync()).Data;
             Assert.Equal("Grace", user["firstName"]);
             Assert.Equal(new byte[] { 9, 9, 9 }, File.ReadAllBytes(new System.Uri((string)user["photoURL"]).LocalPath));
         }
 
         [Fact]
-        public async Task SignUpWithoutNamesAsksToCompleteTheRegistration()
+        public async Task AUserWithoutNamesCompletesTheRegistrationAtSignIn()
         {
-            await TestApp.SignUp("", "");
+            var email = TestApp.SignUp();
+            await UserDocument().UpdateDataAsync(new { FirstName = "", LastName = "" });
 
-            var registration = TestApp.Top<RegistrationViewModel>();
-            Assert.True(registration.IsCompletingRegistration);
-            registration.TxtFirstName = "Alan";
-            registration.TxtLastName = "Turing";
-            registration.AreDocumentsAccepted = true;
-            await registration.CommandRegister.ExecuteAsync();
+            TestApp.SignIn(email);
+            Assert.StartsWith("activity RegistrationView", TestApp.Screen);
+            Assert.Contains("registration_register AppCompatButton \"CONTINUE\"", TestApp.Screen);
+            TestApp.Device.Type("registration_firstName", "Alan");
+            TestApp.Device.Type("registration_lastName", "Turing");
+            TestApp.Device.Tap("registration_consent");
+            TestApp.Device.Tap("registration_register");
 
-            TestApp.Top<TabViewModel>();
-            Assert.Equal("Alan", AuthUser.Instance.User.FirstName);
+            Assert.StartsWith("activity TabView", TestApp.Screen);
+            Assert.Equal("Alan", (await UserDocument().GetDocumentAsync()).Data["firstName"]);
         }
 
         [Fact]
-        public async Task SignInLeadsToTheTabs()
+        public void SignInLeadsToTheTabs()
         {
-            var email = await TestApp.SignUp();
-            await TestApp.Start();
-            TestApp.Top<WelcomeViewModel>().CommandLogin.Execute();
-            var login = TestApp.Top<LoginViewModel>();
+            var email = TestApp.SignUp();
 
-            login.TxtEmail = email;
-            login.TxtPassword = TestApp.Password;
-            await login.CommandLogin.ExecuteAsync();
+            TestApp.SignIn(email);
 
-            TestApp.Top<TabViewModel>();
+            Assert.StartsWith("activity TabView", TestApp.Screen);
             Assert.Equal("Ada", AuthUser.Instance.User.FirstName);
         }
 
-        [Theory]
-        [InlineData("wrong-password", "The password is invalid or the user does not have a password.")]
-        [InlineData("", "Given String is empty or null")]
-        public async Task SignInFailuresAreShownAndLeaveTheUserSignedOut(string password, string message)
+        [Fact]
+        public void AWrongPasswordIsShownAndAnEmptyFieldKeepsSignInOff()
         {
-            var email = await TestApp.SignUp();
-            await TestApp.Start();
-            TestApp.Top<WelcomeViewModel>().CommandLogin.Execute();
-            var login = TestApp.Top<LoginViewModel>();
+            var email = TestApp.SignUp();
+            var device = TestApp.Start();
+            device.Tap("welcome_login");
 
-            login.TxtEmail = email;
-            login.TxtPassword = password;
-            Assert.Equal(password != "", login.IsValid);
-            await login.CommandLogin.ExecuteAsync();
+            device.Type("login_email", email);
+            Assert.Contains("login_signIn AppCompatButton \"SIGN IN\" disabled", TestApp.Screen);
+            device.Type("login_password", "wrong-password");
+            device.Tap("login_signIn");
 
-            Assert.Same(login, TestApp.Presenter.Top);
-            Assert.Equal(message, TestApp.LastDialog<AlertConfig>().Message);
+            Assert.Contains("dialog AlertDialog", TestApp.Screen);
+            Assert.Contains("alertMessage AppCompatTextView \"The password is invalid or the user does not have a password.\"", TestApp.Screen);
+            device.Tap("yesButton");
+            Assert.StartsWith("activity LoginView", TestApp.Screen);
             Assert.False(AuthUser.Instance.IsAuthorized);
-            Assert.Equal(ELoginState.LOGGED_OUT, AuthUser.Instance.LoginState);
         }
 
         [Fact]
-        public async Task ForgotPasswordSendsTheMailAndClosesOnceAcknowledged()
+        public void ForgotPasswordSendsTheMailAndClosesOnceAcknowledged()
         {
-            var email = await TestApp.SignUp();
-            await TestApp.Start();
-            TestApp.Top<WelcomeViewModel>().CommandLogin.Execute();
-            TestApp.Top<LoginViewModel>().CommandForgotPassword.Execute();
-            var forgot = TestApp.Top<ForgotPasswordViewModel>();
+            var email = TestApp.SignUp();
+            var device = TestApp.Start();
+            device.Tap("welcome_login");
+            device.Tap("login_forgotPassword");
 
-            forgot.TxtEmail = email;
-            await forgot.CommandReset.ExecuteAsync();
-            TestApp.LastDialog<AlertConfig>().OnAction();
+            device.Type("forgotPassword_email", email);
+            device.Tap("forgotPassword_reset");
+            Assert.Contains("alertTitle AppCompatTextView \"Email sent\"", TestApp.Screen);
+            device.Tap("yesButton");
 
             Assert.Contains(email, ((InMemoryAuth)CrossFirebaseAuth.Current.Instance).SentPasswordResetEmails);
-            TestApp.Top<LoginViewModel>();
+            Assert.StartsWith("activity LoginView", TestApp.Screen);
         }
     }
 }

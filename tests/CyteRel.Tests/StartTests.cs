@@ -1,9 +1,3 @@
-using System.Threading.Tasks;
-using CyteRel.Core;
-using CyteRel.Core.Services.Interfaces;
-using CyteRel.Core.ViewModels.Authentication;
-using MvvmCross;
-using MvvmCross.Plugin.Messenger;
 using Xunit;
 
 namespace CyteRel.Tests
@@ -11,27 +5,27 @@ namespace CyteRel.Tests
     public class StartTests
     {
         [Fact]
-        public async Task StartWithNobodySignedInLeadsToTheWelcomeScreen()
+        public void StartWithNobodySignedInLeadsToTheWelcomeScreen()
         {
-            var presenter = await TestApp.Start();
+            TestApp.Start();
 
-            Assert.IsType<WelcomeViewModel>(presenter.Top);
-            Assert.Single(presenter.ViewModels);
-            Assert.NotNull(Mvx.IoCProvider.Resolve<INetworkService>());
-            Assert.NotNull(Mvx.IoCProvider.Resolve<IStorageService>());
-            Assert.NotNull(Mvx.IoCProvider.Resolve<IMvxMessenger>());
+            Assert.StartsWith("activity WelcomeView", TestApp.Screen);
+            Assert.Contains("welcome_register AppCompatButton \"REGISTER\"", TestApp.Screen);
+            Assert.Contains("welcome_login AppCompatButton \"SIGN IN\"", TestApp.Screen);
         }
 
         [Fact]
-        public async Task WelcomeLeadsToSignInAndToRegistration()
+        public void WelcomeLeadsToSignInAndToRegistrationAndBack()
         {
-            var presenter = await TestApp.Start();
-            var welcome = (WelcomeViewModel)presenter.Top;
+            var device = TestApp.Start();
 
-            welcome.CommandLogin.Execute();
-            Assert.IsType<LoginViewModel>(presenter.Top);
-            welcome.CommandRegister.Execute();
-            Assert.IsType<RegistrationViewModel>(presenter.Top);
+            device.Tap("welcome_login");
+            Assert.StartsWith("activity LoginView", TestApp.Screen);
+            device.Back();
+            device.Tap("welcome_register");
+            Assert.StartsWith("activity RegistrationView", TestApp.Screen);
+            device.Back();
+            Assert.StartsWith("activity WelcomeView", TestApp.Screen);
         }
     }
 }

@@ -1,22 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Acr.UserDialogs;
+using AndroidDevice;
 using CyteRel.Core;
 using CyteRel.Core.Authentication;
-using CyteRel.Core.Custom.ActionSheets;
 using CyteRel.Core.Models;
-using CyteRel.Core.Services.Interfaces;
 using CyteRel.Core.Setup;
-using CyteRel.Core.ViewModels.Authentication;
-using CyteRel.Droid.Services;
+using CyteRel.Droid;
 using MvvmCross;
-using MvvmCross.Core;
 using MvvmCross.Navigation;
-using MvvmCross.Presenters;
-using MvvmCross.ViewModels;
-using Plugin.Media;
+using MvvmCross.Platforms.Android.Views;
+using MvvmCross.Platforms.Android.Views.Fragments;
 using Xunit;
 using YouTubeSearch;
 
@@ -25,124 +21,93 @@ using YouTubeSearch;
 namespace CyteRel.Tests
 {
     /// <summary>
-    /// The app runs once per test run, as one process runs it, on the core with the services the Android setup
-    /// registers; each test starts again from the start screen with nobody signed in.
+    /// The app runs once per test run on the device stand-in, booted as Android boots it; each test starts again on
+    /// the welcome screen with nobody signed in, and plays the user through the device.
     /// </summary>
     internal static class TestApp
     {
-        private static bool _booted;
+        public const string Password = "secret-password";
+
+        private static Device _device;
         private static SearchServer _youTube;
         private static DateTime _lastPosted = DateTime.UtcNow;
 
-        public static MvxViewModelStackPresenter Presenter => (MvxViewModelStackPresenter)Mvx.IoCProvider.Resolve<IMvxViewPresenter>();
+        public static Device Device => _device;
 
-        public static UserDialogsImpl Dialogs => (UserDialogsImpl)UserDialogs.Instance;
+        public static string Screen => string.Join("\n", _device.Screen());
 
-        public static T Top<T>() => Assert.IsAssignableFrom<T>(Presenter.Top);
-
-        public static async Task<MvxViewModelStackPresenter> Start()
+        public static Device Start()
         {
-            if (!_booted)
+            if (_device == null)
             {
                 _youTube = SearchServer.Start();
                 Environment.SetEnvironmentVariable("YOUTUBE_API_BASE_ADDRESS", _youTube.BaseAddress);
-                new CoreSetup().Initialize();
-                _booted = true;
-                await Mvx.IoCProvider.Resolve<IMvxAppStart>().StartAsync();
+                _device = Device.Boot(typeof(MainApplication).Assembly);
+                _device.Quiet = TimeSpan.FromMilliseconds(30);
             }
             else
             {
-                AuthUser.Instance.SignOut();
-                await Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<StartViewModel>(PresentationHints.ClearBackStack);
+                _device.Run(() =>
+                {
+                    AuthUser.Instance.SignOut();
+                    Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<StartViewModel>(PresentationHints.ClearBackStack);
+                });
             }
-            return Presenter;
+            return _device;
         }
 
         /// <summary>
         /// A new user signs up from the welcome screen and lands on the tabs; returns the e-mail address.
         /// </summary>
-        public static async Task<string> SignUp(string firstName = "Ada", string lastName = "Lovelace", string picture = null)
+        public static string SignUp(string firstName = "Ada", string lastName = "Lovelace", string picture = null)
         {
-            await Start();
-            Top<WelcomeViewModel>().CommandRegister.Execute();
-            var registration = Top<RegistrationViewModel>();
+            Start();
+            _device.Tap("welcome_register");
             if (picture != null)
             {
-                await registration.CommandProfilePicture.ExecuteAsync();
-                ChooseAction("Choose from gallery");
-                CrossMedia.Current.Answer(picture);
+                _device.Tap("registration_picture");
+                _device.Item("moreSheet_list", 1);
+                _device.Pick(picture);
             }
             var email = $"{Guid.NewGuid():N}@example.com";
-            registration.TxtFirstName = firstName;
-            registration.TxtLastName = lastName;
-            registration.TxtEmail = email;
-            registration.TxtPassword = Password;
-            registration.AreDocumentsAccepted = true;
-            await registration.CommandRegister.ExecuteAsync();
+            _device.Type("registration_firstName", firstName);
+            _device.Type("registration_lastName", lastName);
+            _device.Type("registration_email", email);
+            _device.Type("registration_password", Password);
+            _device.Tap("registration_consent");
+            _device.Tap("registration_register");
             return email;
         }
-
-        public const string Password = "secret-password";
-
-        /// <summary>
-        /// Shows the five tabs as TabView does and gives the view model of one of them.
-        /// </summary>
-        public static async Task<T> Tab<T>()
-        {
-            var tabs = Top<CyteRel.Core.ViewModels.Tabs.TabViewModel>();
-            await tabs.ShowInitialViewModels();
-            return Presenter.ViewModels.OfType<T>().Last();
-        }
-
-        /// <summary>
-        /// Picks a row of the action sheet on top.
-        /// </summary>
-        public static void ChooseAction(string title)
-        {
-            Top<VideoPostMoreActionSheet>().Items.Single(x => x.Title == title).CommandAction.Execute();
-        }
-
-        /// <summary>
-        /// Answers the last confirmation the app asked for.
-        /// </summary>
-        public static void Confirm(bool yes = true)
-        {
-            Dialogs.Shown.OfType<ConfirmConfig>().Last().OnAction(yes);
-        }
-
-        public static T LastDialog<T>() => Dialogs.Shown.OfType<T>().Last();
 
         /// <summary>
         /// Signs in again as a user who signed up earlier in the run.
         /// </summary>
-        public static async Task SignIn(string email)
+        public static void SignIn(string email)
         {
-            await Start();
-            Top<WelcomeViewModel>().CommandLogin.Execute();
-            var login = Top<LoginViewModel>();
-            login.TxtEmail = email;
-            login.TxtPassword = Password;
-            await login.CommandLogin.ExecuteAsync();
+            Start();
+            _device.Tap("welcome_login");
+            _device.Type("login_email", email);
+            _device.Type("login_password", Password);
+            _device.Tap("login_signIn");
         }
 
         /// <summary>
-        /// Waits for something the app does in the background, such as a debounced search.
+        /// The view model of the top screen, of a fragment in it or of a dialog fragment over it.
         /// </summary>
-        public static async Task Eventually(Func<bool> condition)
+        public static T ViewModel<T>() where T : class
         {
-            for (var waited = 0; !condition(); waited += 50)
-            {
-                Assert.True(waited < 10000, "timed out");
-                await Task.Delay(50);
-            }
+            var activity = (MvxActivity)_device.TopActivity;
+            var found = new List<object> { activity.ViewModel };
+            found.AddRange(activity.SupportFragmentManager.Fragments.OfType<IMvxFragmentView>().Select(x => x.ViewModel));
+            return Assert.Single(found.OfType<T>());
         }
 
         /// <summary>
-        /// A post of the signed-in user, made through the app's network service.
+        /// A post of the signed-in user, made through the app's network service; each is newer than every post
+        /// before it in the run, so a test's posts top the feed.
         /// </summary>
-        public static async Task<HTTVideoPost> Post(string artist = "Marlowe Finch")
+        public static async Task Post(string artist = "Marlowe Finch")
         {
-            // Each post is newer than every post before it in the run, so a test's posts top the feed.
             _lastPosted = _lastPosted.AddMinutes(1);
             var video = Path.GetTempFileName();
             File.WriteAllBytes(video, new byte[] { 1, 2, 3 });
@@ -153,21 +118,14 @@ namespace CyteRel.Tests
                 VideoInfo = new HTTVideoInfo { SimpleArtist = new HTTSimpleArtist { Name = artist }, DurationInSeconds = 3 }
             };
             Assert.True(await Mvx.IoCProvider.Resolve<INetworkService>().CreatePost(post, video, new byte[] { 4, 5 }));
-            return post;
         }
 
         /// <summary>
-        /// The core with the platform services that the Android setup registers.
+        /// Waits for something the app does in the background, such as a debounced search.
         /// </summary>
-        private sealed class CoreSetup : MvxSetup<App>
+        public static void Eventually(Func<bool> condition)
         {
-            protected override void InitializeFirstChance()
-            {
-                base.InitializeFirstChance();
-                Mvx.IoCProvider.RegisterType<IMediaService, MediaService>();
-                Mvx.IoCProvider.RegisterType<IRemoteConfigService, RemoteConfigService>();
-                Mvx.IoCProvider.RegisterType<IFacebookService, FacebookService>();
-            }
+            Assert.True(_device.WaitFor(condition), "timed out");
         }
     }
 }
