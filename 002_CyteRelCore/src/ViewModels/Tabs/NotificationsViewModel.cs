@@ -159,6 +159,8 @@ namespace CyteRel.Core.ViewModels.Tabs
             if (newNotifs.IsNullOrEmpty())
                 return;
 
+            // The new page joins the cache, so the next page starts after its last notification.
+            _notifs.AddRange(newNotifs);
             var items = newNotifs.Select(n => new NotificationsNewAnswerCell(n, _navigation, _messenger, _network));
             Items.AddRange(items);
         }
