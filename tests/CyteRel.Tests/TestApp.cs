@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using AndroidDevice;
 using CyteRel.Core;
 using CyteRel.Core.Authentication;
+using CyteRel.Core.Custom.ActionSheets;
 using CyteRel.Core.Models;
 using CyteRel.Core.Setup;
 using CyteRel.Droid;
@@ -89,6 +91,22 @@ namespace CyteRel.Tests
             _device.Type("login_email", email);
             _device.Type("login_password", Password);
             _device.Tap("login_signIn");
+        }
+
+        /// <summary>
+        /// The texts of the views with that id on the screen, top to bottom (list rows in order).
+        /// </summary>
+        public static List<string> Texts(string id)
+            => _device.Screen().Select(x => Regex.Match(x, $"^ *{Regex.Escape(id)} \\S+ \"(.*)\"")).Where(x => x.Success).Select(x => x.Groups[1].Value).ToList();
+
+        /// <summary>
+        /// Picks a row of the action sheet shown over the screen.
+        /// </summary>
+        public static void ChooseAction(string title)
+        {
+            var items = ViewModel<VideoPostMoreActionSheet>().Items.Select(x => x.Title).ToList();
+            Assert.Contains(title, items);
+            _device.Item("moreSheet_list", items.IndexOf(title));
         }
 
         /// <summary>
