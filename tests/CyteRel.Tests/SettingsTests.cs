@@ -1,0 +1,35 @@
+using System.Linq;
+using CyteRel.Core.Authentication;
+using Xunit;
+using Xamarin.Essentials;
+
+namespace CyteRel.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void TheLinksOpenInTheBrowserOrTheMailAndSignOutReturnsToWelcome()
+        {
+            TestApp.SignUp();
+            TestApp.Device.Tab(4);
+            Assert.Equal("Version: 1.0", TestApp.Texts("settings_appVersion").Single());
+
+            TestApp.Device.Tap("settings_privacyPolicy");
+            TestApp.Device.Tap("settings_instagram");
+            TestApp.Device.Tap("settings_contact");
+            Assert.Equal(new[] { "https://sample-app.example/privacypolicy.html", "https://www.instagram.com/sample_app/" }, Browser.Opened.TakeLast(2));
+            Assert.Equal("info@sample-app.example", Email.Composed.Last().To.Single());
+
+            TestApp.Device.Tap("settings_logout");
+            TestApp.Device.Tap("noButton");
+            Assert.True(AuthUser.Instance.IsAuthorized);
+            TestApp.Device.Tap("settings_logout");
+            TestApp.Device.Tap("yesButton");
+
+            Assert.StartsWith("activity WelcomeView", TestApp.Screen);
+            Assert.False(AuthUser.Instance.IsAuthorized);
+            TestApp.Device.Back();
+            Assert.Contains("(no activity: the home screen)", TestApp.Screen);
+        }
+    }
+}
