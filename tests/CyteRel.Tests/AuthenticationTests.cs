@@ -34,6 +34,24 @@ namespace CyteRel.Tests
         }
 
         [Fact]
+        public void RegistrationNeedsEveryFieldAndTheConsent()
+        {
+            var device = TestApp.Start();
+            device.Tap("welcome_register");
+            device.Type("registration_firstName", "Ada");
+            device.Type("registration_lastName", "Lovelace");
+            device.Type("registration_email", "ada.lovelace@example.com");
+            device.Tap("registration_consent");
+            Assert.Contains("registration_register AppCompatButton \"REGISTER\" disabled", TestApp.Screen);
+
+            device.Type("registration_password", "123");
+            device.Tap("registration_register");
+
+            Assert.Contains("alertMessage AppCompatTextView \"The given password is invalid. [ Password should be at least 6 characters ]\"", TestApp.Screen);
+            Assert.False(AuthUser.Instance.IsAuthorized);
+        }
+
+        [Fact]
         public async Task AUserWithoutNamesCompletesTheRegistrationAtSignIn()
         {
             var email = TestApp.SignUp();

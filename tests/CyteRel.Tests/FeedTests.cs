@@ -43,6 +43,8 @@ namespace CyteRel.Tests
             Assert.Contains("feed_list MvxRecyclerView 8 items", TestApp.Screen);
             TestApp.Device.Item("feed_list", 6);
             Assert.Equal(artists.Skip(2), TestApp.Texts("feed_artist").Take(5));
+            TestApp.Device.Item("feed_list", 6, "feed_video");
+            Assert.Matches("activity DefaultVideoView\n  defaultVideo_video VideoView video file://.*_video.mp4 playing", TestApp.Screen);
         }
 
         [Fact]
