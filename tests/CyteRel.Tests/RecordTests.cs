@@ -44,17 +44,6 @@ namespace CyteRel.Tests
             return name;
         }
 
-        /// <summary>
-        /// Posts that earlier tests dated ahead of the clock would stay above one posted now: the server drops them.
-        /// </summary>
-        private static async Task DropPostsAheadOfTheClock()
-        {
-            foreach (var post in (await Db.GetCollection("posts").GetDocumentsAsync()).Documents.Where(x => (DateTime)x.Data["datePosted"] > DateTime.UtcNow))
-            {
-                await post.Reference.DeleteDocumentAsync();
-            }
-        }
-
         private static async Task<HTTVideoPost[]> MyPosts()
             => (await Db.GetCollection("posts").WhereEqualsTo("poster.userID", AuthUser.Instance.User.UserId).GetDocumentsAsync()).ToObjects<HTTVideoPost>().ToArray();
 
@@ -82,7 +71,6 @@ namespace CyteRel.Tests
         {
             var artist = await Seed("artistSearchList", "Marlowe Finch");
             var location = await Seed("locationSearchList", "Harbor Hall");
-            await DropPostsAheadOfTheClock();
             TestApp.SignUp();
             var device = TestApp.Device;
 
@@ -158,7 +146,6 @@ namespace CyteRel.Tests
         [Fact]
         public async Task AVideoPickedFromTheGalleryIsPostedWithTheDurationOfItsFile()
         {
-            await DropPostsAheadOfTheClock();
             TestApp.SignUp();
             var device = TestApp.Device;
             var picked = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mp4");

@@ -121,12 +121,12 @@ namespace CyteRel.Tests
         }
 
         /// <summary>
-        /// A post of the signed-in user, made through the app's network service; each is newer than every post
-        /// before it in the run, so a test's posts top the feed.
+        /// A post of the signed-in user, made through the app's network service, dated now; each is newer than every
+        /// post before it in the run, so a test's posts top the feed.
         /// </summary>
         public static async Task Post(string artist = "Marlowe Finch")
         {
-            _lastPosted = _lastPosted.AddMinutes(1);
+            _lastPosted = new DateTime(Math.Max(_lastPosted.Ticks + TimeSpan.TicksPerMillisecond, DateTime.UtcNow.Ticks), DateTimeKind.Utc);
             var video = Path.GetTempFileName();
             File.WriteAllBytes(video, new byte[] { 1, 2, 3 });
             var post = new HTTVideoPost
