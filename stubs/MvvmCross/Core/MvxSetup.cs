@@ -60,24 +60,15 @@ namespace MvvmCross.Core
         {
         }
 
-        protected virtual IMvxViewPresenter CreateViewPresenter()
-        {
-            return new MvxViewModelStackPresenter();
-        }
+        /// <summary>
+        /// The platform's presenter, which shows each view model in its view.
+        /// </summary>
+        protected abstract IMvxViewPresenter CreateViewPresenter();
 
         protected abstract IMvxApplication CreateApp();
 
         protected virtual void InitializeLastChance()
         {
-        }
-    }
-
-    public class MvxSetup<TApplication> : MvxSetup
-        where TApplication : class, IMvxApplication, new()
-    {
-        protected override IMvxApplication CreateApp()
-        {
-            return new TApplication();
         }
     }
 }
