@@ -68,7 +68,6 @@ namespace Acr.UserDialogs
         public string Message { get; set; }
         public ToastPosition Position { get; set; }
         public System.Drawing.Color? BackgroundColor { get; set; }
-        public System.Drawing.Color? MessageTextColor { get; set; }
         public TimeSpan Duration { get; set; } = DefaultDuration;
         public ToastAction Action { get; set; }
 

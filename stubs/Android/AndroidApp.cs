@@ -153,8 +153,6 @@ namespace Android.App
 
         public bool IsFinishing { get; internal set; }
 
-        public bool IsDestroyed => State == ActivityState.Destroyed;
-
         /// <summary>
         /// The view set as content, the root of everything FindViewById searches.
         /// </summary>
@@ -219,20 +217,6 @@ namespace Android.App
         public virtual bool OnOptionsItemSelected(IMenuItem item)
         {
             return false;
-        }
-
-        /// <summary>
-        /// The options menu is made again (after the work on the UI thread that asked for it).
-        /// </summary>
-        public virtual void InvalidateOptionsMenu()
-        {
-            MainThread.Current.Post(() =>
-            {
-                if (State != ActivityState.Destroyed && OptionsMenu != null)
-                {
-                    PerformCreateOptionsMenu();
-                }
-            });
         }
 
         public virtual void OnBackPressed()

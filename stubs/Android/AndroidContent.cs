@@ -116,21 +116,9 @@ namespace Android.Content
             return this;
         }
 
-        public Intent SetFlags(ActivityFlags flags)
-        {
-            Flags = flags;
-            return this;
-        }
-
         public Intent PutExtra(string name, string value)
         {
             (Extras ?? (Extras = new Android.OS.Bundle())).PutString(name, value);
-            return this;
-        }
-
-        public Intent PutExtras(Android.OS.Bundle extras)
-        {
-            (Extras ?? (Extras = new Android.OS.Bundle())).PutAll(extras);
             return this;
         }
 
@@ -213,14 +201,6 @@ namespace Android.Content.Res
         public string GetResourceEntryName(int resid)
         {
             return Entry(resid).Name;
-        }
-
-        /// <summary>
-        /// The kind, as Android names it: "layout", "id", "drawable", "color", "menu", "string", "style", "attr".
-        /// </summary>
-        public string GetResourceTypeName(int resid)
-        {
-            return Entry(resid).Type;
         }
 
         /// <summary>

@@ -272,8 +272,6 @@ namespace Android.App
             _application = application;
         }
 
-        internal IReadOnlyList<Activity> Activities => _activities.ToArray();
-
         internal Activity Top => _activities.LastOrDefault();
 
         /// <summary>

@@ -470,11 +470,6 @@ namespace Android.Util
             return _attributes[index].Name;
         }
 
-        public string GetAttributeNamespace(int index)
-        {
-            return _attributes[index].Namespace;
-        }
-
         public string GetAttributeValue(int index)
         {
             return _attributes[index].Value;
@@ -491,15 +486,6 @@ namespace Android.Util
                 }
             }
             return null;
-        }
-
-        /// <summary>
-        /// The resource id an "@type/name" value names, else the default.
-        /// </summary>
-        public int GetAttributeResourceValue(string namespaceUri, string attribute, int defaultValue)
-        {
-            var id = Resources.App.ReferenceId(GetAttributeValue(namespaceUri, attribute));
-            return id != 0 ? id : defaultValue;
         }
 
         private static string Normalize(string namespaceUri)

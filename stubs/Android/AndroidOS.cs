@@ -23,14 +23,6 @@ namespace Android.OS
         {
             return _values.ContainsKey(key);
         }
-
-        public void PutAll(Bundle bundle)
-        {
-            foreach (var pair in bundle._values)
-            {
-                _values[pair.Key] = pair.Value;
-            }
-        }
     }
 
     [Register("android/os/Environment", DoNotGenerateAcw = true)]
@@ -38,7 +30,6 @@ namespace Android.OS
     {
         public const string DirectoryDcim = "DCIM";
         public const string DirectoryMovies = "Movies";
-        public const string DirectoryPictures = "Pictures";
 
         /// <summary>
         /// The device's shared storage: the folder CYTEREL_DEVICE_STORAGE names, else cyterel-device/sdcard in the

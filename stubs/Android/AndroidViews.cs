@@ -133,16 +133,6 @@ namespace Android.Views
             return click != null;
         }
 
-        /// <summary>
-        /// Runs the long click handlers, as a long press does; true when one handled it.
-        /// </summary>
-        public virtual bool PerformLongClick()
-        {
-            var args = new LongClickEventArgs(true);
-            LongClick?.Invoke(this, args);
-            return LongClick != null && args.Handled;
-        }
-
         public virtual bool OnTouchEvent(MotionEvent e)
         {
             return false;
@@ -263,28 +253,11 @@ namespace Android.Views
         {
             private const int ModeMask = 0x3 << 30;
 
-            public static int MakeMeasureSpec(int size, MeasureSpecMode mode)
-            {
-                return (size & ~ModeMask) | ((int)mode & ModeMask);
-            }
-
             public static int GetSize(int measureSpec)
             {
                 return measureSpec & ~ModeMask;
             }
-
-            public static MeasureSpecMode GetMode(int measureSpec)
-            {
-                return (MeasureSpecMode)(measureSpec & ModeMask);
-            }
         }
-    }
-
-    public enum MeasureSpecMode
-    {
-        Unspecified = 0,
-        Exactly = 1 << 30,
-        AtMost = unchecked((int)(2u << 30))
     }
 
     [Register("android/view/ViewGroup", DoNotGenerateAcw = true)]
@@ -386,9 +359,6 @@ namespace Android.Views
 
         public class LayoutParams : Java.Lang.Object
         {
-            public const int MatchParent = -1;
-            public const int WrapContent = -2;
-
             public LayoutParams(int width, int height)
             {
                 Width = width;
@@ -588,8 +558,6 @@ namespace Android.Views
     [Register("android/view/Window", DoNotGenerateAcw = true)]
     public class Window : Java.Lang.Object
     {
-        private readonly HashSet<WindowFeatures> _features = new HashSet<WindowFeatures>();
-
         public SoftInput SoftInputMode { get; private set; }
 
         public void SetSoftInputMode(SoftInput mode)
@@ -597,14 +565,12 @@ namespace Android.Views
             SoftInputMode = mode;
         }
 
+        /// <summary>
+        /// Every feature is supported and now on.
+        /// </summary>
         public bool RequestFeature(WindowFeatures featureId)
         {
-            return _features.Add(featureId);
-        }
-
-        public bool HasFeature(WindowFeatures featureId)
-        {
-            return _features.Contains(featureId);
+            return true;
         }
     }
 

@@ -19,7 +19,6 @@ namespace Android.Widget
     public class TextView : View
     {
         private ICharSequence _text = new Java.Lang.String(string.Empty);
-        private readonly Drawable[] _compoundDrawables = new Drawable[4];
 
         public TextView(Context context)
             : base(context)
@@ -98,19 +97,10 @@ namespace Android.Widget
         }
 
         /// <summary>
-        /// Left, top, right, bottom.
+        /// The device draws no compound drawables.
         /// </summary>
-        public Drawable[] GetCompoundDrawables()
-        {
-            return (Drawable[])_compoundDrawables.Clone();
-        }
-
         public virtual void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom)
         {
-            _compoundDrawables[0] = left;
-            _compoundDrawables[1] = top;
-            _compoundDrawables[2] = right;
-            _compoundDrawables[3] = bottom;
         }
 
         /// <summary>

@@ -13,9 +13,7 @@ namespace Com.Google.Android.Exoplayer2
     public static class Player
     {
         public const int StateIdle = 1;
-        public const int StateBuffering = 2;
         public const int StateReady = 3;
-        public const int StateEnded = 4;
         public const int RepeatModeOff = 0;
         public const int RepeatModeOne = 1;
         public const int RepeatModeAll = 2;

@@ -116,8 +116,6 @@ namespace AndroidX.Fragment.App
 
         public FragmentManager FragmentManager { get; internal set; }
 
-        public FragmentManager ParentFragmentManager => FragmentManager;
-
         public string Tag { get; internal set; }
 
         /// <summary>
@@ -132,8 +130,6 @@ namespace AndroidX.Fragment.App
         public bool IsDetached { get; internal set; }
 
         public bool IsRemoving { get; internal set; }
-
-        public bool IsResumed => State == FragmentState.Resumed;
 
         /// <summary>
         /// Added, with its view made and in a shown container.
@@ -378,21 +374,9 @@ namespace AndroidX.Fragment.App
 
         public IList<Fragment> Fragments => _fragments.ToList();
 
-        public int BackStackEntryCount => _backStack.Count;
-
         public FragmentTransaction BeginTransaction()
         {
             return new FragmentTransaction(this);
-        }
-
-        public Fragment FindFragmentByTag(string tag)
-        {
-            return _fragments.LastOrDefault(f => f.Tag == tag);
-        }
-
-        public Fragment FindFragmentById(int id)
-        {
-            return _fragments.LastOrDefault(f => f.ContainerId == id);
         }
 
         /// <summary>
@@ -408,16 +392,6 @@ namespace AndroidX.Fragment.App
             _backStack.RemoveAt(_backStack.Count - 1);
             Execute(last.Undo);
             return true;
-        }
-
-        public void PopBackStack()
-        {
-            Android.App.Application.SynchronizationContext.Post(_ => PopBackStackImmediate(), null);
-        }
-
-        public bool ExecutePendingTransactions()
-        {
-            return false;
         }
 
         internal void Execute(Action operations)
@@ -679,11 +653,6 @@ namespace AndroidX.Fragment.App
             return 0;
         }
 
-        public int CommitAllowingStateLoss()
-        {
-            return Commit();
-        }
-
         public void CommitNow()
         {
             Commit();
@@ -714,8 +683,6 @@ namespace AndroidX.Fragment.App
     public abstract class FragmentStatePagerAdapter : AndroidX.ViewPager.Widget.PagerAdapter
     {
         public const int BehaviorSetUserVisibleHint = 0;
-        public const int BehaviorResumeOnlyCurrentFragment = 1;
-
         private readonly FragmentManager _fragmentManager;
         private readonly Dictionary<int, Fragment> _fragments = new Dictionary<int, Fragment>();
         private FragmentTransaction _transaction;

@@ -48,15 +48,6 @@ namespace Google.Android.Material.Tabs
             return new Tab(this);
         }
 
-        public void AddTab(Tab tab)
-        {
-            _tabs.Add(tab);
-            if (SelectedTabPosition < 0)
-            {
-                Select(tab);
-            }
-        }
-
         public Tab GetTabAt(int index)
         {
             return index >= 0 && index < _tabs.Count ? _tabs[index] : null;

@@ -58,8 +58,6 @@ namespace AndroidX.RecyclerView.Widget
         /// </summary>
         internal int FirstVisiblePosition => _shown.Count > 0 ? _shown[0].AdapterPosition : NoPosition;
 
-        internal int LastVisiblePosition => _shown.Count > 0 ? _shown[_shown.Count - 1].AdapterPosition : NoPosition;
-
         public Adapter GetAdapter()
         {
             return _adapter;
@@ -98,16 +96,6 @@ namespace AndroidX.RecyclerView.Widget
             _scrollListeners.Add(listener);
         }
 
-        public void RemoveOnScrollListener(OnScrollListener listener)
-        {
-            _scrollListeners.Remove(listener);
-        }
-
-        public void ClearOnScrollListeners()
-        {
-            _scrollListeners.Clear();
-        }
-
         public ViewHolder GetChildViewHolder(View child)
         {
             return _shown.FirstOrDefault(h => h.ItemView == child);
@@ -137,32 +125,18 @@ namespace AndroidX.RecyclerView.Widget
             {
                 first = position - WindowSize + 1;
             }
-            MoveWindow(first, 0);
+            MoveWindow(first);
         }
 
-        public void SmoothScrollToPosition(int position)
-        {
-            ScrollToPosition(position);
-        }
-
-        /// <summary>
-        /// A scroll by (dx, dy) pixels: the window moves by whole rows (at least one for any vertical distance).
-        /// </summary>
-        public void ScrollBy(int dx, int dy)
-        {
-            var rows = dy == 0 ? 0 : Math.Sign(dy) * Math.Max(1, Math.Abs(dy) / RowHeight);
-            MoveWindow(_first + rows, dx, dy);
-        }
-
-        private void MoveWindow(int first, int dx, int? dy = null)
+        private void MoveWindow(int first)
         {
             var before = _first;
             _first = first;
             Layout();
-            var moved = dy ?? (_first - before) * RowHeight;
+            var moved = (_first - before) * RowHeight;
             foreach (var listener in _scrollListeners.ToArray())
             {
-                listener.OnScrolled(this, dx, moved);
+                listener.OnScrolled(this, 0, moved);
             }
         }
 
@@ -173,14 +147,6 @@ namespace AndroidX.RecyclerView.Widget
         {
             RecycleAll();
             Layout();
-        }
-
-        internal void ItemRangeChanged(int start, int count)
-        {
-            foreach (var holder in _shown.Where(h => h.AdapterPosition >= start && h.AdapterPosition < start + count).ToList())
-            {
-                _adapter.OnBindViewHolder(holder, holder.AdapterPosition);
-            }
         }
 
         private void Layout()
@@ -280,41 +246,6 @@ namespace AndroidX.RecyclerView.Widget
                 ForEach(r => r.DataSetChanged());
             }
 
-            public void NotifyItemChanged(int position)
-            {
-                NotifyItemRangeChanged(position, 1);
-            }
-
-            public void NotifyItemRangeChanged(int positionStart, int itemCount)
-            {
-                ForEach(r => r.ItemRangeChanged(positionStart, itemCount));
-            }
-
-            public void NotifyItemInserted(int position)
-            {
-                NotifyDataSetChanged();
-            }
-
-            public void NotifyItemRangeInserted(int positionStart, int itemCount)
-            {
-                NotifyDataSetChanged();
-            }
-
-            public void NotifyItemRemoved(int position)
-            {
-                NotifyDataSetChanged();
-            }
-
-            public void NotifyItemRangeRemoved(int positionStart, int itemCount)
-            {
-                NotifyDataSetChanged();
-            }
-
-            public void NotifyItemMoved(int fromPosition, int toPosition)
-            {
-                NotifyDataSetChanged();
-            }
-
             internal void Attach(RecyclerView recyclerView)
             {
                 _recyclerViews.Add(recyclerView);
@@ -351,8 +282,6 @@ namespace AndroidX.RecyclerView.Widget
 
             public int AdapterPosition { get; internal set; } = NoPosition;
 
-            public int LayoutPosition => AdapterPosition;
-
             public int ItemViewType { get; internal set; }
         }
 
@@ -375,10 +304,6 @@ namespace AndroidX.RecyclerView.Widget
         public abstract class OnScrollListener : Java.Lang.Object
         {
             public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy)
-            {
-            }
-
-            public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState)
             {
             }
         }
@@ -411,26 +336,6 @@ namespace AndroidX.RecyclerView.Widget
         public int FindFirstVisibleItemPosition()
         {
             return RecyclerView?.FirstVisiblePosition ?? RecyclerView.NoPosition;
-        }
-
-        public int FindLastVisibleItemPosition()
-        {
-            return RecyclerView?.LastVisiblePosition ?? RecyclerView.NoPosition;
-        }
-
-        public int FindFirstCompletelyVisibleItemPosition()
-        {
-            return FindFirstVisibleItemPosition();
-        }
-
-        public int FindLastCompletelyVisibleItemPosition()
-        {
-            return FindLastVisibleItemPosition();
-        }
-
-        public void ScrollToPositionWithOffset(int position, int offset)
-        {
-            ScrollToPosition(position);
         }
     }
 }

@@ -317,19 +317,6 @@ namespace AndroidX.SwipeRefreshLayout.Widget
             : base(context, attrs)
         {
         }
-
-        public bool Refreshing { get; set; }
-
-        public event EventHandler Refresh;
-
-        /// <summary>
-        /// A pull: the layout shows it refreshes and tells the Refresh handlers.
-        /// </summary>
-        public void PerformRefresh()
-        {
-            Refreshing = true;
-            Refresh?.Invoke(this, EventArgs.Empty);
-        }
     }
 }
 

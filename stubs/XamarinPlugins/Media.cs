@@ -55,17 +55,6 @@ namespace Plugin.Media
         public bool IsPickPhotoSupported => true;
         public bool IsPickVideoSupported => true;
 
-        public bool IsPickPending
-        {
-            get
-            {
-                lock (_answers)
-                {
-                    return _pending != null;
-                }
-            }
-        }
-
         public Task<bool> Initialize() => Task.FromResult(true);
 
         public Task<MediaFile> PickPhotoAsync() => Pick();

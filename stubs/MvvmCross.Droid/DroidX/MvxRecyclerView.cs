@@ -347,7 +347,7 @@ namespace MvvmCross.DroidX.RecyclerView
 namespace MvvmCross.DroidX
 {
     /// <summary>
-    /// A pull runs RefreshCommand.
+    /// Named by the project's setup for its assembly; no layout shows one.
     /// </summary>
     [Register("mvvmcross/droidx/MvxSwipeRefreshLayout")]
     public class MvxSwipeRefreshLayout : AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout
@@ -355,15 +355,6 @@ namespace MvvmCross.DroidX
         public MvxSwipeRefreshLayout(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
-            Refresh += (s, e) =>
-            {
-                if (RefreshCommand?.CanExecute(null) == true)
-                {
-                    RefreshCommand.Execute(null);
-                }
-            };
         }
-
-        public System.Windows.Input.ICommand RefreshCommand { get; set; }
     }
 }

@@ -18,8 +18,6 @@ namespace MvvmCross.ViewModels
         public Type ViewModelType { get; set; }
 
         public IDictionary<string, string> PresentationValues { get; set; }
-
-        public IDictionary<string, string> ParameterValues { get; set; }
     }
 
     public class MvxViewModelRequest<TViewModel> : MvxViewModelRequest

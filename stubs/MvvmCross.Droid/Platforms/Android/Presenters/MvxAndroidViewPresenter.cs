@@ -352,8 +352,6 @@ namespace MvvmCross.Platforms.Android.Views.ViewPager
         {
         }
 
-        public IReadOnlyList<MvxViewPagerFragmentInfo> FragmentsInfo => _pages.Select(p => p.Info).ToList();
-
         public override int Count => _pages.Count;
 
         public void Add(MvxViewPagerFragmentInfo info)
