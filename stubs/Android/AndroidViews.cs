@@ -121,8 +121,6 @@ namespace Android.Views
 
         public event EventHandler Click;
 
-        public event EventHandler<LongClickEventArgs> LongClick;
-
         /// <summary>
         /// Runs the click handlers, as a tap does; true when there was one.
         /// </summary>
@@ -237,16 +235,6 @@ namespace Android.Views
             {
                 Background = ViewAttributes.Drawable(background);
             }
-        }
-
-        public class LongClickEventArgs : EventArgs
-        {
-            public LongClickEventArgs(bool handled)
-            {
-                Handled = handled;
-            }
-
-            public bool Handled { get; set; }
         }
 
         public static class MeasureSpec

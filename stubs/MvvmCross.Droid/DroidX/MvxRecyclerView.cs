@@ -62,8 +62,6 @@ namespace MvvmCross.DroidX.RecyclerView
 
         ICommand ItemClick { get; set; }
 
-        ICommand ItemLongClick { get; set; }
-
         object GetItem(int position);
     }
 
@@ -120,7 +118,6 @@ namespace MvvmCross.DroidX.RecyclerView
                     value.ItemTemplateSelector = value.ItemTemplateSelector ?? previous.ItemTemplateSelector;
                     value.ItemsSource = value.ItemsSource ?? previous.ItemsSource;
                     value.ItemClick = value.ItemClick ?? previous.ItemClick;
-                    value.ItemLongClick = value.ItemLongClick ?? previous.ItemLongClick;
                 }
                 SetAdapter((Adapter)value);
             }
@@ -158,18 +155,6 @@ namespace MvvmCross.DroidX.RecyclerView
                 if (Adapter != null)
                 {
                     Adapter.ItemClick = value;
-                }
-            }
-        }
-
-        public ICommand ItemLongClick
-        {
-            get => Adapter?.ItemLongClick;
-            set
-            {
-                if (Adapter != null)
-                {
-                    Adapter.ItemLongClick = value;
                 }
             }
         }
@@ -227,8 +212,6 @@ namespace MvvmCross.DroidX.RecyclerView
         public IMvxTemplateSelector ItemTemplateSelector { get; set; }
 
         public ICommand ItemClick { get; set; }
-
-        public ICommand ItemLongClick { get; set; }
 
         /// <summary>
         /// The rows follow the items: a collection that reports its changes remakes them on each change.
@@ -296,12 +279,11 @@ namespace MvvmCross.DroidX.RecyclerView
             return bindingContext.BindingInflate(layoutId, parent, false);
         }
 
-        internal void OnItemClick(object item, bool longClick)
+        internal void OnItemClick(object item)
         {
-            var command = longClick ? ItemLongClick : ItemClick;
-            if (command != null && command.CanExecute(item))
+            if (ItemClick != null && ItemClick.CanExecute(item))
             {
-                command.Execute(item);
+                ItemClick.Execute(item);
             }
         }
 
@@ -336,8 +318,7 @@ namespace MvvmCross.DroidX.RecyclerView
         {
             if (_adapter == null)
             {
-                ItemView.Click += (s, e) => _adapter?.OnItemClick(DataContext, false);
-                ItemView.LongClick += (s, e) => _adapter?.OnItemClick(DataContext, true);
+                ItemView.Click += (s, e) => _adapter?.OnItemClick(DataContext);
             }
             _adapter = adapter;
         }

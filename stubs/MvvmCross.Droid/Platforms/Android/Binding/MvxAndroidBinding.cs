@@ -66,15 +66,11 @@ namespace MvvmCross.Platforms.Android.Binding
             registry.RegisterCustomBindingFactory<TextView>("Text", view => new MvxTextViewTextTargetBinding(view));
             registry.RegisterCustomBindingFactory<TextView>("Hint", view => new MvxViewTargetBinding<TextView>(view, typeof(string), (v, value) => v.Hint = value?.ToString()));
             registry.RegisterCustomBindingFactory<TextView>("TextColor", view => new MvxViewTargetBinding<TextView>(view, typeof(System.Drawing.Color), (v, value) => v.SetTextColor(((System.Drawing.Color)value).ToNativeColor())));
-            registry.RegisterCustomBindingFactory<View>("BackgroundColor", view => new MvxViewTargetBinding<View>(view, typeof(System.Drawing.Color), (v, value) => v.SetBackgroundColor(((System.Drawing.Color)value).ToNativeColor())));
             registry.RegisterCustomBindingFactory<View>("Visibility", view => new MvxViewTargetBinding<View>(view, typeof(ViewStates), (v, value) => v.Visibility = value is bool visible ? (visible ? ViewStates.Visible : ViewStates.Gone) : (ViewStates)value));
             registry.RegisterCustomBindingFactory<View>("Visible", view => new MvxViewTargetBinding<View>(view, typeof(bool), (v, value) => v.Visibility = (bool)value ? ViewStates.Visible : ViewStates.Gone));
-            registry.RegisterCustomBindingFactory<View>("Hidden", view => new MvxViewTargetBinding<View>(view, typeof(bool), (v, value) => v.Visibility = (bool)value ? ViewStates.Gone : ViewStates.Visible));
             registry.RegisterCustomBindingFactory<View>("Enabled", view => new MvxViewTargetBinding<View>(view, typeof(bool), (v, value) => v.Enabled = (bool)value));
-            registry.RegisterCustomBindingFactory<View>("Alpha", view => new MvxViewTargetBinding<View>(view, typeof(float), (v, value) => v.Alpha = Convert.ToSingle(value)));
             registry.RegisterCustomBindingFactory<CompoundButton>("Checked", view => new MvxCompoundButtonCheckedTargetBinding(view));
-            registry.RegisterCustomBindingFactory<View>("Click", view => new MvxViewClickBinding(view, false));
-            registry.RegisterCustomBindingFactory<View>("LongClick", view => new MvxViewClickBinding(view, true));
+            registry.RegisterCustomBindingFactory<View>("Click", view => new MvxViewClickBinding(view));
         }
 
         protected override void FillValueConverters(IMvxValueConverterRegistry registry)
@@ -247,28 +243,18 @@ namespace MvvmCross.Platforms.Android.Binding.Target
     }
 
     /// <summary>
-    /// A click (or long click) runs the command when it can execute; for clicks the view is enabled while the
-    /// command can execute.
+    /// A click runs the command when it can execute; the view is enabled while the command can execute.
     /// </summary>
     public class MvxViewClickBinding : MvxAndroidTargetBinding
     {
         private readonly View _view;
-        private readonly bool _longClick;
         private ICommand _command;
 
-        public MvxViewClickBinding(View view, bool longClick)
+        public MvxViewClickBinding(View view)
             : base(view)
         {
             _view = view;
-            _longClick = longClick;
-            if (longClick)
-            {
-                view.LongClick += OnLongClick;
-            }
-            else
-            {
-                view.Click += OnClick;
-            }
+            view.Click += OnClick;
         }
 
         public override Type TargetType => typeof(ICommand);
@@ -280,7 +266,7 @@ namespace MvvmCross.Platforms.Android.Binding.Target
                 _command.CanExecuteChanged -= OnCanExecuteChanged;
             }
             _command = value as ICommand;
-            if (_command != null && !_longClick)
+            if (_command != null)
             {
                 _command.CanExecuteChanged += OnCanExecuteChanged;
                 OnCanExecuteChanged(null, EventArgs.Empty);
@@ -295,7 +281,6 @@ namespace MvvmCross.Platforms.Android.Binding.Target
                 _command = null;
             }
             _view.Click -= OnClick;
-            _view.LongClick -= OnLongClick;
             base.Dispose(isDisposing);
         }
 
@@ -313,23 +298,11 @@ namespace MvvmCross.Platforms.Android.Binding.Target
 
         private void OnClick(object sender, EventArgs e)
         {
-            Execute();
-        }
-
-        private void OnLongClick(object sender, View.LongClickEventArgs e)
-        {
-            e.Handled = Execute();
-        }
-
-        private bool Execute()
-        {
             var command = _command;
-            if (command == null || !command.CanExecute(null))
+            if (command != null && command.CanExecute(null))
             {
-                return false;
+                command.Execute(null);
             }
-            command.Execute(null);
-            return true;
         }
     }
 }
