@@ -81,11 +81,6 @@ namespace Android.App
             _callbacks.Add(callback);
         }
 
-        public void UnregisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback)
-        {
-            _callbacks.Remove(callback);
-        }
-
         /// <summary>
         /// Hands the intent to the device's activity manager; the activity is made once the current work on the UI
         /// thread is done.

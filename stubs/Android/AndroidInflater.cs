@@ -463,18 +463,6 @@ namespace Android.Util
                 .ToList();
         }
 
-        public int AttributeCount => _attributes.Count;
-
-        public string GetAttributeName(int index)
-        {
-            return _attributes[index].Name;
-        }
-
-        public string GetAttributeValue(int index)
-        {
-            return _attributes[index].Value;
-        }
-
         public string GetAttributeValue(string namespaceUri, string name)
         {
             var ns = Normalize(namespaceUri);

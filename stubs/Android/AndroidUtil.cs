@@ -10,12 +10,6 @@ namespace Android.Util
     [Register("android/util/AttributeSet")]
     public interface IAttributeSet : IJavaObject
     {
-        int AttributeCount { get; }
-
-        string GetAttributeName(int index);
-
-        string GetAttributeValue(int index);
-
         string GetAttributeValue(string namespaceUri, string name);
     }
 

@@ -445,8 +445,6 @@ namespace Android.Views
         IMenuItem SetIcon(int iconRes);
 
         IMenuItem SetVisible(bool visible);
-
-        IMenuItem SetTitle(string title);
     }
 
     [Register("android/view/Menu")]
@@ -533,12 +531,6 @@ namespace Android.Views
         public IMenuItem SetVisible(bool visible)
         {
             IsVisible = visible;
-            return this;
-        }
-
-        public IMenuItem SetTitle(string title)
-        {
-            TitleFormatted = title;
             return this;
         }
     }

@@ -77,8 +77,6 @@ namespace Wonderkiln.CameraKitLib
         {
         }
 
-        public bool IsStarted { get; private set; }
-
         public bool IsRecording => _videoFile != null;
 
         public void AddCameraKitListener(ICameraKitEventListener listener)
@@ -88,7 +86,6 @@ namespace Wonderkiln.CameraKitLib
 
         public void Start()
         {
-            IsStarted = true;
         }
 
         /// <summary>
@@ -97,7 +94,6 @@ namespace Wonderkiln.CameraKitLib
         public void Stop()
         {
             StopVideo();
-            IsStarted = false;
         }
 
         public void CaptureVideo(Java.IO.File videoFile, ICameraKitEventCallback callback)

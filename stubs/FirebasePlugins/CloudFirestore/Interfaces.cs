@@ -92,20 +92,16 @@ namespace Plugin.CloudFirestore
 
     public interface IWriteBatch
     {
-        void SetData(IDocumentReference document, object documentData, bool merge = false);
         void UpdateData(IDocumentReference document, object fields);
         void UpdateData(IDocumentReference document, string field, object value);
-        void DeleteDocument(IDocumentReference document);
         Task CommitAsync();
     }
 
     public interface ITransaction
     {
         IDocumentSnapshot GetDocument(IDocumentReference document);
-        void SetData(IDocumentReference document, object documentData, bool merge = false);
         void UpdateData(IDocumentReference document, object fields);
         void UpdateData(IDocumentReference document, string field, object value);
-        void DeleteDocument(IDocumentReference document);
     }
 
     public interface IListenerRegistration

@@ -228,11 +228,6 @@ namespace Plugin.CloudFirestore
 
         internal List<PendingWrite> Writes { get; } = new List<PendingWrite>();
 
-        public void SetData(IDocumentReference document, object documentData, bool merge = false)
-        {
-            Writes.Add(new PendingWrite { Path = document.Path, Kind = WriteKind.Set, Data = documentData, Merge = merge });
-        }
-
         public void UpdateData(IDocumentReference document, object fields)
         {
             Writes.Add(new PendingWrite { Path = document.Path, Kind = WriteKind.Update, Data = fields });
@@ -241,11 +236,6 @@ namespace Plugin.CloudFirestore
         public void UpdateData(IDocumentReference document, string field, object value)
         {
             Writes.Add(new PendingWrite { Path = document.Path, Kind = WriteKind.Update, Field = field, Data = value });
-        }
-
-        public void DeleteDocument(IDocumentReference document)
-        {
-            Writes.Add(new PendingWrite { Path = document.Path, Kind = WriteKind.Delete });
         }
 
         public Task CommitAsync()

@@ -22,10 +22,6 @@ namespace MvvmCross.IoC
             where TInterface : class
             where TType : class, TInterface;
 
-        TInterface ConstructAndRegisterSingleton<TInterface, TType>()
-            where TInterface : class
-            where TType : class, TInterface;
-
         T Resolve<T>()
             where T : class;
 
@@ -35,9 +31,6 @@ namespace MvvmCross.IoC
             where T : class;
 
         bool TryResolve(Type type, out object resolved);
-
-        bool CanResolve<T>()
-            where T : class;
 
         bool CanResolve(Type type);
 

@@ -47,15 +47,6 @@ namespace MvvmCross.IoC
             SetFactory(typeof(TInterface), new SingletonEntry(typeof(TInterface), () => IoCConstruct(typeof(TType))).Get);
         }
 
-        public TInterface ConstructAndRegisterSingleton<TInterface, TType>()
-            where TInterface : class
-            where TType : class, TInterface
-        {
-            var instance = IoCConstruct<TType>();
-            RegisterSingleton<TInterface>(instance);
-            return instance;
-        }
-
         private void SetFactory(Type type, Func<object> factory)
         {
             if (factory == null)
@@ -97,12 +88,6 @@ namespace MvvmCross.IoC
             var factory = FindFactory(type);
             resolved = factory?.Invoke();
             return factory != null;
-        }
-
-        public bool CanResolve<T>()
-            where T : class
-        {
-            return CanResolve(typeof(T));
         }
 
         public bool CanResolve(Type type)

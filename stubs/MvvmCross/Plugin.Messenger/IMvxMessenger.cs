@@ -17,15 +17,9 @@ namespace MvvmCross.Plugin.Messenger
         MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null)
             where TMessage : MvxMessage;
 
-        void Unsubscribe<TMessage>(MvxSubscriptionToken subscriptionId)
-            where TMessage : MvxMessage;
-
         void Publish<TMessage>(TMessage message)
             where TMessage : MvxMessage;
 
         void Publish(MvxMessage message);
-
-        bool HasSubscriptionsFor<TMessage>()
-            where TMessage : MvxMessage;
     }
 }

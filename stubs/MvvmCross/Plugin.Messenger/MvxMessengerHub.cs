@@ -30,13 +30,6 @@ namespace MvvmCross.Plugin.Messenger
             return new MvxSubscriptionToken(id, () => Unsubscribe(typeof(TMessage), id), deliveryAction);
         }
 
-        public void Unsubscribe<TMessage>(MvxSubscriptionToken subscriptionId)
-            where TMessage : MvxMessage
-        {
-            if (subscriptionId != null)
-                Unsubscribe(typeof(TMessage), subscriptionId.Id);
-        }
-
         private void Unsubscribe(Type messageType, Guid id)
         {
             lock (_lock)
@@ -44,12 +37,6 @@ namespace MvvmCross.Plugin.Messenger
                 if (_subscriptions.TryGetValue(messageType, out var ofType))
                     ofType.Remove(id);
             }
-        }
-
-        public bool HasSubscriptionsFor<TMessage>()
-            where TMessage : MvxMessage
-        {
-            return LiveDeliveries(typeof(TMessage)).Count > 0;
         }
 
         #endregion

@@ -7,8 +7,6 @@ namespace MvvmCross.ViewModels
 {
     public interface IMvxAppStart
     {
-        bool IsStarted { get; }
-
         void Start(object hint = null);
 
         Task StartAsync(object hint = null);
@@ -31,17 +29,6 @@ namespace MvvmCross.ViewModels
         protected IMvxApplication Application { get; }
 
         protected IMvxNavigationService NavigationService { get; }
-
-        public bool IsStarted
-        {
-            get
-            {
-                lock (_lock)
-                {
-                    return _isStarted;
-                }
-            }
-        }
 
         /// <summary>
         /// Starts without waiting; a failure surfaces on the caller's synchronization context when it has one.
