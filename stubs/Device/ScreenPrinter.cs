@@ -23,7 +23,7 @@ namespace AndroidDevice
     /// Prints a screen: "activity Name", then one line per view shown, indented under the views it is in:
     /// `id-name Type "text"` (an edit text's text, or its hint; a password as dots), image views their drawable
     /// (@drawable/name, a colour, a uri or a bitmap's size), video views their source, check boxes checked or not, a
-    /// disabled view "disabled". Views without an id print only when they have text. A fragment's view comes under
+    /// disabled view "disabled", a text in another colour than black "color #AARRGGBB". Views without an id print only when they have text. A fragment's view comes under
     /// "fragment Name", a view pager shows its current page only, a tab layout its tabs ("tab N "title" selected",
     /// or the tab's own view under "tab N"), a list its rows shown ("[n]" with the row's views under it). Then the
     /// options menu ("menu id "title""), then each dialog ("dialog Name" with its views). Invisible and gone views
@@ -171,6 +171,10 @@ namespace AndroidDevice
             if (view.Alpha < 1f)
             {
                 line += " alpha " + view.Alpha.ToString("0.##", CultureInfo.InvariantCulture);
+            }
+            if (view is TextView coloured && coloured.CurrentTextColor != Android.Graphics.Color.Black)
+            {
+                line += " color #" + coloured.CurrentTextColor.ToString("X8");
             }
             return line;
         }

@@ -106,6 +106,7 @@ namespace CyteRel.Tests
             Assert.DoesNotContain("Delete post", TestApp.Texts("moreSheet_item"));
             TestApp.ChooseAction("Report");
             Assert.Contains("alertTitle AppCompatTextView \"Are you sure you want to report this post?\"", TestApp.Screen);
+            Assert.Contains("yesButton AppCompatButton \"Yes, I'm sure\" color #FF4169E1", TestApp.Screen);
             TestApp.Device.Tap("yesButton");
             Assert.Contains("toast \"Action successfully executed!\"", TestApp.Screen);
             Assert.NotNull(Stored("reportedPosts", $"{AuthUser.Instance.User.UserId}_{postId}"));

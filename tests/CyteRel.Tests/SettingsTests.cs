@@ -21,6 +21,7 @@ namespace CyteRel.Tests
             Assert.Equal("info@sample-app.example", Email.Composed.Last().To.Single());
 
             TestApp.Device.Tap("settings_logout");
+            Assert.Contains("yesButton AppCompatButton \"Log out\" color #FFFF0000", TestApp.Screen);
             TestApp.Device.Tap("noButton");
             Assert.True(AuthUser.Instance.IsAuthorized);
             TestApp.Device.Tap("settings_logout");
