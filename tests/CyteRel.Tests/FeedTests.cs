@@ -11,12 +11,12 @@ namespace CyteRel.Tests
     public class FeedTests
     {
         /// <summary>
-        /// A new user posts seven videos and sees them on the refreshed feed; their artists, newest first.
+        /// A new user posts videos and sees them on the refreshed feed; their artists, newest first.
         /// </summary>
-        private static async Task<List<string>> SevenPosts(string poster = "Poster")
+        private static async Task<List<string>> PostsOnTheFeed(int count = 7)
         {
-            TestApp.SignUp(poster, "One");
-            var artists = Enumerable.Range(0, 7).Select(x => $"{Guid.NewGuid().ToString("N").Substring(0, 8)} {x}").ToList();
+            TestApp.SignUp("Poster", "One");
+            var artists = Enumerable.Range(0, count).Select(x => $"{Guid.NewGuid().ToString("N").Substring(0, 8)} {x}").ToList();
             foreach (var artist in artists)
                 await TestApp.Post(artist);
             TestApp.Device.Menu("action_refresh");
@@ -33,7 +33,7 @@ namespace CyteRel.Tests
         [Fact]
         public async Task TheFeedShowsTheNewestPostsAndLoadsMoreAtItsEnd()
         {
-            var artists = await SevenPosts();
+            var artists = await PostsOnTheFeed(9);
 
             Assert.Contains("feed_list MvxRecyclerView 5 items", TestApp.Screen);
             Assert.Equal(artists.Take(5), TestApp.Texts("feed_artist"));
@@ -41,16 +41,16 @@ namespace CyteRel.Tests
             TestApp.Device.Item("feed_list", 4);
 
             Assert.Contains("feed_list MvxRecyclerView 8 items", TestApp.Screen);
-            TestApp.Device.Item("feed_list", 6);
-            Assert.Equal(artists.Skip(2), TestApp.Texts("feed_artist").Take(5));
-            TestApp.Device.Item("feed_list", 6, "feed_video");
+            TestApp.Device.Item("feed_list", 7);
+            Assert.Equal(artists.Skip(3).Take(5), TestApp.Texts("feed_artist"));
+            TestApp.Device.Item("feed_list", 7, "feed_video");
             Assert.Matches("activity DefaultVideoView\n  defaultVideo_video VideoView video file://.*_video.mp4 playing", TestApp.Screen);
         }
 
         [Fact]
         public async Task LikeAndFavouriteAreStoredAndCountedAndUndone()
         {
-            await SevenPosts();
+            await PostsOnTheFeed();
             var postId = FirstPostId();
 
             TestApp.Device.Item("feed_list", 0, "feed_like");
@@ -72,7 +72,7 @@ namespace CyteRel.Tests
         [Fact]
         public async Task RefreshShowsNewPostsAndMuteSwitchesTheSound()
         {
-            var artists = await SevenPosts();
+            var artists = await PostsOnTheFeed();
             await TestApp.Post("Brand New");
 
             Assert.Equal(artists[0], TestApp.Texts("feed_artist")[0]);
@@ -89,7 +89,7 @@ namespace CyteRel.Tests
         [Fact]
         public async Task AViewIsCountedAfterThreeSecondsOfPlaying()
         {
-            await SevenPosts();
+            await PostsOnTheFeed();
             var postId = FirstPostId();
 
             TestApp.Eventually(() => Stored("posts", postId).TryGetValue("viewCount", out var views) && (long)views == 1);
@@ -98,7 +98,7 @@ namespace CyteRel.Tests
         [Fact]
         public async Task ReportHideAndBlockFromTheMoreSheetAskFirstAndFilterTheFeed()
         {
-            var artists = await SevenPosts();
+            var artists = await PostsOnTheFeed();
             TestApp.SignUp("Viewer", "Two");
             var postId = FirstPostId();
 
@@ -131,7 +131,7 @@ namespace CyteRel.Tests
         [Fact]
         public async Task AnOwnPostCanBeDeletedFromTheMoreSheet()
         {
-            var artists = await SevenPosts();
+            var artists = await PostsOnTheFeed();
             var postId = FirstPostId();
 
             TestApp.Device.Item("feed_list", 0, "feed_more");
