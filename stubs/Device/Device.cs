@@ -28,6 +28,7 @@ namespace AndroidDevice
     {
         private readonly MainThread _main;
         private readonly Dictionary<ToastConfig, long> _toastsSeen = new Dictionary<ToastConfig, long>();
+        private (int Browser, int Launcher, int Email) _handedOverFrom;
         private bool _shutDown;
 
         private Device(MainThread main, Application application)
@@ -101,7 +102,7 @@ namespace AndroidDevice
         {
             IReadOnlyList<string> lines = null;
             _main.Invoke(() => lines = ScreenPrinter.Print(TopActivity, Dialogs()));
-            return lines.Concat(UserDialogLines()).ToList();
+            return lines.Concat(UserDialogLines()).Concat(HandedOverLines()).ToList();
         }
 
         /// <summary>
@@ -284,6 +285,7 @@ namespace AndroidDevice
             {
                 throw new DeviceException("the app has ended");
             }
+            _handedOverFrom = (Xamarin.Essentials.Browser.Opened.Count, Xamarin.Essentials.Launcher.Opened.Count, Xamarin.Essentials.Email.Composed.Count);
             try
             {
                 _main.Invoke(action);
@@ -427,6 +429,19 @@ namespace AndroidDevice
                     yield return "pending " + kind + " " + ScreenPrinter.Quote(title ?? string.Empty) + " " + ScreenPrinter.Quote(message ?? string.Empty);
                 }
             }
+        }
+
+        /// <summary>
+        /// What the app handed to other apps during the last command: addresses opened in the browser or another app,
+        /// and messages opened in the mail composer.
+        /// </summary>
+        private IEnumerable<string> HandedOverLines()
+        {
+            var browser = Xamarin.Essentials.Browser.Opened.Skip(_handedOverFrom.Browser).Select(x => "browser " + x);
+            var launcher = Xamarin.Essentials.Launcher.Opened.Skip(_handedOverFrom.Launcher).Select(x => "app " + x);
+            var email = Xamarin.Essentials.Email.Composed.Skip(_handedOverFrom.Email)
+                .Select(x => "email to " + string.Join(", ", x.To) + " subject " + ScreenPrinter.Quote(x.Subject ?? string.Empty));
+            return browser.Concat(launcher).Concat(email).ToList();
         }
 
         private static Exception Unwrap(Exception e)

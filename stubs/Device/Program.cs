@@ -100,6 +100,8 @@ namespace AndroidDevice
                     device.Pick(rest == null ? null : Unquote(rest));
                     return true;
                 case "screen" when words.Length == 0:
+                    // The user only looks again: a command that does nothing, so nothing shows as handed over again.
+                    device.Run(() => { });
                     return true;
                 default:
                     return false;

@@ -69,6 +69,8 @@ namespace CyteRel.Tests
             Assert.Equal(new[] { "Harbor Lights (Official Video)" }, TestApp.Texts("answers_videoTitle"));
             Assert.Equal(new[] { "Marlowe Finch" }, TestApp.Texts("answers_videoChannel"));
             Assert.Empty(TestApp.Texts("answers_text"));
+            TestApp.Device.Item("postAnswers_list", 1, "answers_video");
+            Assert.EndsWith("\nbrowser http://www.youtube.com/watch?v=NwsMUF3hF4k", TestApp.Screen);
         }
 
         [Fact]

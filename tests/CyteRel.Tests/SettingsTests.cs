@@ -1,7 +1,6 @@
 using System.Linq;
 using CyteRel.Core.Authentication;
 using Xunit;
-using Xamarin.Essentials;
 
 namespace CyteRel.Tests
 {
@@ -15,10 +14,11 @@ namespace CyteRel.Tests
             Assert.Equal("Version: 1.0", TestApp.Texts("settings_appVersion").Single());
 
             TestApp.Device.Tap("settings_privacyPolicy");
+            Assert.EndsWith("\nbrowser https://sample-app.example/privacypolicy.html", TestApp.Screen);
             TestApp.Device.Tap("settings_instagram");
+            Assert.EndsWith("\nbrowser https://www.instagram.com/sample_app/", TestApp.Screen);
             TestApp.Device.Tap("settings_contact");
-            Assert.Equal(new[] { "https://sample-app.example/privacypolicy.html", "https://www.instagram.com/sample_app/" }, Browser.Opened.TakeLast(2));
-            Assert.Equal("info@sample-app.example", Email.Composed.Last().To.Single());
+            Assert.Contains("\nemail to info@sample-app.example subject \"", TestApp.Screen);
 
             TestApp.Device.Tap("settings_logout");
             Assert.Contains("yesButton AppCompatButton \"Log out\" color #FFFF0000", TestApp.Screen);
