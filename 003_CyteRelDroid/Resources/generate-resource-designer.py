@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Makes Resources/Resource.designer.cs with Debian's aapt, as the Xamarin build does.
 
-Copies the app's resources and MvvmCross's (stubs/MvvmCross.Droid/Resources) into a temp folder with every file
+Copies the app's resources and its libraries' (stubs/MvvmCross.Droid/Resources, stubs/AcrUserDialogs.Droid/Resources) into a temp folder with every file
 name and every @layout/, @drawable/, @menu/ reference lower-cased (aapt takes lower-case file names only), runs
 `aapt package -m` on them, reads the R.java it writes and writes the Xamarin form of it, with each name put back
 in the case of its file or of the id as the XML writes it.
@@ -17,7 +17,7 @@ import tempfile
 HERE = os.path.dirname(os.path.abspath(__file__))
 APP = os.path.dirname(HERE)
 ROOT = os.path.dirname(APP)
-LIB_RES = os.path.join(ROOT, 'stubs', 'MvvmCross.Droid', 'Resources')
+LIB_RES = [os.path.join(ROOT, 'stubs', lib, 'Resources') for lib in ('MvvmCross.Droid', 'AcrUserDialogs.Droid')]
 MANIFEST = os.path.join(APP, 'Properties', 'AndroidManifest.xml')
 FRAMEWORK = '/usr/share/android-framework-res/framework-res.apk'
 OUTPUT = os.path.join(HERE, 'Resource.designer.cs')
@@ -72,14 +72,14 @@ def read_r_java(gen):
 def main():
     names = {}
     with tempfile.TemporaryDirectory() as temp:
-        app_res = os.path.join(temp, 'app')
-        lib_res = os.path.join(temp, 'lib')
         gen = os.path.join(temp, 'gen')
         os.makedirs(gen)
-        copy_lowered(HERE, app_res, names)
-        copy_lowered(LIB_RES, lib_res, names)
-        subprocess.run(['aapt', 'package', '-f', '-m', '-J', gen, '-M', MANIFEST, '-S', app_res, '-S', lib_res,
-                        '--auto-add-overlay', '-I', FRAMEWORK], check=True)
+        folders = []
+        for index, source in enumerate([HERE] + LIB_RES):
+            folders += ['-S', os.path.join(temp, str(index))]
+            copy_lowered(source, folders[-1], names)
+        subprocess.run(['aapt', 'package', '-f', '-m', '-J', gen, '-M', MANIFEST] + folders
+                       + ['--auto-add-overlay', '-I', FRAMEWORK], check=True)
         constants = read_r_java(gen)
 
     lines = ['// Made by Resources/generate-resource-designer.py from the files under Resources/ (aapt numbers the ids).',

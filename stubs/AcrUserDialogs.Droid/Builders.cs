@@ -1,6 +1,7 @@
 // Stand-in for Acr.UserDialogs' Android dialog builders (Acr.UserDialogs.Builders): each builds a plain dialog of a
 // title, the config's fields and its buttons; a button runs the config's action with what the dialog holds.
 using System;
+using System.Globalization;
 using Acr.UserDialogs;
 using Android.App;
 using Android.Widget;
@@ -93,20 +94,43 @@ namespace Acr.UserDialogs.Builders
     public static class DatePromptBuilder
     {
         /// <summary>
-        /// The picker offers the config's date (today when it has none); OK answers with it.
+        /// The picker is a field holding the config's date (today when it has none) as yyyy-MM-dd; OK answers with
+        /// the date in the field (a text that is no such date leaves the dialog open), cancel answers not-OK.
         /// </summary>
         public static Dialog Build(AppCompatActivity activity, DatePromptConfig config)
         {
             var dialog = new Dialog(activity);
-            var date = config.SelectedDate ?? DateTime.Today;
-            var layout = DialogLayout.Create(activity, config.Title, date.ToString("yyyy-MM-dd"));
+            var layout = DialogLayout.Create(activity, config.Title, null);
+            var field = new EditText(activity) { Id = IdOf(activity, "datePrompt_date"), Text = (config.SelectedDate ?? DateTime.Today).ToString("yyyy-MM-dd") };
+            layout.AddView(field);
             DialogLayout.AddButton(layout, config.OkText, () =>
             {
-                dialog.Dismiss();
-                config.OnAction?.Invoke(new DatePromptResult(true, date));
-            });
+                if (DateTime.TryParseExact(field.Text, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var date))
+                {
+                    Answer(dialog, config, true, date);
+                }
+            }).Id = IdOf(activity, "datePrompt_ok");
+            if (config.IsCancellable)
+            {
+                DialogLayout.AddButton(layout, config.CancelText, () => Answer(dialog, config, false, DateTime.MinValue)).Id = IdOf(activity, "datePrompt_cancel");
+            }
             dialog.SetContentView(layout);
+            dialog.CurrentFocus = field;
             return dialog;
+        }
+
+        /// <summary>
+        /// The library's ids are the app's once its resources are merged into the app's.
+        /// </summary>
+        private static int IdOf(AppCompatActivity activity, string name)
+        {
+            return activity.Resources.GetIdentifier(name, "id", activity.PackageName);
+        }
+
+        private static void Answer(Dialog dialog, DatePromptConfig config, bool ok, DateTime date)
+        {
+            dialog.Dismiss();
+            config.OnAction?.Invoke(new DatePromptResult(ok, date));
         }
     }
 
@@ -146,11 +170,12 @@ namespace Acr.UserDialogs.Builders
             return layout;
         }
 
-        internal static void AddButton(LinearLayout layout, string text, Action onClick)
+        internal static Button AddButton(LinearLayout layout, string text, Action onClick)
         {
             var button = new Button(layout.Context) { Text = text };
             button.Click += (s, e) => onClick();
             layout.AddView(button);
+            return button;
         }
     }
 }

@@ -67,7 +67,7 @@ namespace CyteRel.Tests
         }
 
         [Fact]
-        public async Task ARecordingPostedWithAPickedArtistAndLocationTopsTheFeedWithItsThumbnailAndDuration()
+        public async Task ARecordingPostedWithAPickedArtistAndDateAndAClearedLocationTopsTheFeedWithItsThumbnailAndDuration()
         {
             var artist = await Seed("artistSearchList", "Marlowe Finch");
             var location = await Seed("locationSearchList", "Harbor Hall");
@@ -85,12 +85,22 @@ namespace CyteRel.Tests
             device.Type("defaultSearch_filter", location);
             device.Item("defaultSearch_list", 0);
             Assert.Contains($"postInfo_artist AppCompatTextView \"{artist}\"", TestApp.Screen);
+            Assert.Contains($"postInfo_location AppCompatTextView \"{location}\"", TestApp.Screen);
+            device.Tap("postInfo_clearLocation");
+            device.Tap("postInfo_date");
+            Assert.Contains($"datePrompt_date EditText \"{DateTime.Today:yyyy-MM-dd}\"", TestApp.Screen);
+            device.Tap("datePrompt_cancel");
+            Assert.Contains("postInfo_date AppCompatTextView \"\"", TestApp.Screen);
+            device.Tap("postInfo_date");
+            device.Type("datePrompt_date", "2026-11-30");
+            device.Tap("datePrompt_ok");
+            Assert.Contains("postInfo_date AppCompatTextView \"30/11/2026\"", TestApp.Screen);
+            Assert.Contains("postInfo_location AppCompatTextView \"\"", TestApp.Screen);
             device.Tap("postInfo_post");
 
             var screen = TestApp.Screen;
             Assert.Contains("toast \"Successfully added post!\"", screen);
             Assert.Contains($"feed_artist AppCompatTextView \"{artist}\"", screen);
-            Assert.Contains($"feed_location AppCompatTextView \"{location}\"", screen);
             Assert.Contains("feed_duration AppCompatTextView \"1\"", screen);
             var post = Assert.Single(await MyPosts());
             Assert.Contains($"playerView PlayerView video {post.VideoInfo.VideoURL} playing", screen);
@@ -98,6 +108,12 @@ namespace CyteRel.Tests
             Assert.Equal(post.VideoInfo.ThumbnailURL, TopRowThumbnail(device));
             Assert.Equal((720, 1280), PngSize(LocalPath(post.VideoInfo.ThumbnailURL)));
             Assert.Equal((720f, 1280f), (post.VideoInfo.ThumbnailWidth, post.VideoInfo.ThumbnailHeight));
+            Assert.Equal(new DateTime(2026, 11, 30), post.VideoInfo.Date);
+            Assert.Null(post.VideoInfo.SimpleLocation);
+            device.Item("feed_list", 0, "feed_more");
+            device.Item("moreSheet_list", 1);
+            Assert.Contains("postInfo_date AppCompatTextView \"30/11/2026\"", TestApp.Screen);
+            Assert.Contains("postInfo_location AppCompatTextView \"\"", TestApp.Screen);
         }
 
         [Fact]

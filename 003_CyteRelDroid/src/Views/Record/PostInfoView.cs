@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using Acr.UserDialogs;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
@@ -10,7 +12,8 @@ using MvvmCross.Platforms.Android.Presenters.Attributes;
 namespace CyteRel.Droid.Views.Record
 {
     /// <summary>
-    /// Artist, location and date of a new recording or of an own post being edited. On Android the screen makes the
+    /// Artist, location and date of a new recording or of an own post being edited; the date is picked in the date
+    /// dialog. On Android the screen makes the
     /// file that is uploaded and reports it to the view model (MediaService.CompressVideo works only here); the
     /// device keeps the recording as it is, so the file is a copy of it.
     /// </summary>
@@ -30,6 +33,19 @@ namespace CyteRel.Droid.Views.Record
                 File.Copy(ViewModel.VideoPath, compressedVideoPath, true);
                 ViewModel.UpdateCompression(compressedVideoPath, EVideoCompressionStatus.Completed);
             }
+
+            FindViewById(Resource.Id.postInfo_date).Click += (s, e) => UserDialogs.Instance.DatePrompt(new DatePromptConfig
+            {
+                Title = ViewModel.LblDate,
+                SelectedDate = ViewModel.Date ?? DateTime.Today,
+                OnAction = result =>
+                {
+                    if (result.Ok)
+                    {
+                        ViewModel.Date = result.SelectedDate;
+                    }
+                }
+            });
         }
     }
 }
