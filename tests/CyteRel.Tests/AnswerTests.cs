@@ -121,6 +121,27 @@ namespace CyteRel.Tests
         }
 
         [Fact]
+        public async Task OnlyAnAdminDeletesAnotherUsersAnswer()
+        {
+            var (poster, postId) = await PostAnsweredWith("Wrong Guess");
+            TestApp.SignIn(poster);
+            TestApp.Device.Item("feed_list", 0, "feed_answers");
+            TestApp.Device.Item("postAnswers_list", 1, "answers_more");
+            Assert.DoesNotContain("dialog", TestApp.Screen);
+
+            TestApp.SignIn("admin@sample-app.example", "admin-secret");
+            TestApp.Device.Item("feed_list", 0, "feed_answers");
+            TestApp.Device.Item("postAnswers_list", 1, "answers_more");
+            TestApp.ChooseAction("Delete");
+
+            Assert.Contains("toast \"Answer successfully deleted!\"", TestApp.Screen);
+            Assert.Empty(AnswersTo(postId));
+            TestApp.Device.Back();
+            TestApp.Device.Item("feed_list", 0, "feed_answers");
+            Assert.Contains("postAnswers_list MvxRecyclerView 0 items", TestApp.Screen);
+        }
+
+        [Fact]
         public async Task AnEmptyAnswerIsRefused()
         {
             TestApp.SignUp();

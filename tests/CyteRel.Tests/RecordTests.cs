@@ -34,16 +34,6 @@ namespace CyteRel.Tests
             return TestApp.ViewModel<VideoPreviewViewModel>().VideoPath;
         }
 
-        /// <summary>
-        /// The curated list of the server (no screen writes it): a name made unique for the test.
-        /// </summary>
-        private static async Task<string> Seed(string collection, string name)
-        {
-            name += " " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            await Db.GetCollection(collection).AddDocumentAsync(new { Name = name });
-            return name;
-        }
-
         private static async Task<HTTVideoPost[]> MyPosts()
             => (await Db.GetCollection("posts").WhereEqualsTo("poster.userID", AuthUser.Instance.User.UserId).GetDocumentsAsync()).ToObjects<HTTVideoPost>().ToArray();
 
@@ -69,8 +59,7 @@ namespace CyteRel.Tests
         [Fact]
         public async Task ARecordingPostedWithAPickedArtistAndDateAndAClearedLocationTopsTheFeedWithItsThumbnailAndDuration()
         {
-            var artist = await Seed("artistSearchList", "Marlowe Finch");
-            var location = await Seed("locationSearchList", "Harbor Hall");
+            var (artist, location) = ("Milo Brightwater", "Harbor Hall");
             TestApp.SignUp();
             var device = TestApp.Device;
 
@@ -79,7 +68,8 @@ namespace CyteRel.Tests
             device.Tap("videoPreview_post");
             Assert.Contains("postInfo_thumbnail ImageView bitmap 720x1280", TestApp.Screen);
             device.Tap("postInfo_artist");
-            device.Type("defaultSearch_filter", artist);
+            device.Type("defaultSearch_filter", "Brightw");
+            Assert.Equal(new[] { artist }, TestApp.Texts("defaultSearch_item"));
             device.Item("defaultSearch_list", 0);
             device.Tap("postInfo_location");
             device.Type("defaultSearch_filter", location);

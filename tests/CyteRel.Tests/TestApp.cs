@@ -44,6 +44,7 @@ namespace CyteRel.Tests
             {
                 _youTube = SearchServer.Start();
                 Environment.SetEnvironmentVariable("YOUTUBE_API_BASE_ADDRESS", _youTube.BaseAddress);
+                Environment.SetEnvironmentVariable("CYTEREL_BACKEND_DATA", Path.Combine(AppContext.BaseDirectory, "backend-data.json"));
                 _device = Device.Boot(typeof(MainApplication).Assembly);
                 _device.Quiet = TimeSpan.FromMilliseconds(30);
             }
@@ -82,14 +83,14 @@ namespace CyteRel.Tests
         }
 
         /// <summary>
-        /// Signs in again as a user who signed up earlier in the run.
+        /// Signs in again as a user who signed up earlier in the run, or as an account of the backend's data.
         /// </summary>
-        public static void SignIn(string email)
+        public static void SignIn(string email, string password = Password)
         {
             Start();
             _device.Tap("welcome_login");
             _device.Type("login_email", email);
-            _device.Type("login_password", Password);
+            _device.Type("login_password", password);
             _device.Tap("login_signIn");
         }
 

@@ -28,6 +28,7 @@ namespace Plugin.CloudFirestore
                 Instance = new InMemoryFirestore();
                 // The backend's triggers run beside the database, as they do on the server.
                 CloudFunctions.Functions.Start(Instance);
+                CloudFunctions.BackendData.Load(Instance);
             }
         }
     }

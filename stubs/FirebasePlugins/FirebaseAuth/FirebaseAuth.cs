@@ -23,7 +23,15 @@ namespace Plugin.FirebaseAuth
 
         private sealed class FirebaseAuthPlugin : IFirebaseAuth
         {
-            public IAuth Instance { get; } = new InMemoryAuth();
+            public FirebaseAuthPlugin()
+            {
+                var auth = new InMemoryAuth();
+                // The accounts that the server's operators set up exist from the start.
+                CloudFunctions.BackendData.Load(auth);
+                Instance = auth;
+            }
+
+            public IAuth Instance { get; }
         }
     }
 
@@ -179,6 +187,17 @@ namespace Plugin.FirebaseAuth
             catch (Exception exception)
             {
                 return Task.FromException(exception);
+            }
+        }
+
+        /// <summary>
+        /// An account set up on the server (its uid chosen there); nobody is signed in by it.
+        /// </summary>
+        internal void AddAccount(string uid, string email, string password)
+        {
+            lock (_sync)
+            {
+                _accounts[email] = (new UserRecord(uid, email), password);
             }
         }
 
