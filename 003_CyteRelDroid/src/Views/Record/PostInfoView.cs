@@ -13,9 +13,8 @@ namespace CyteRel.Droid.Views.Record
 {
     /// <summary>
     /// Artist, location and date of a new recording or of an own post being edited; the date is picked in the date
-    /// dialog. On Android the screen makes the
-    /// file that is uploaded and reports it to the view model (MediaService.CompressVideo works only here); the
-    /// device keeps the recording as it is, so the file is a copy of it.
+    /// dialog. On Android the screen makes the file that is uploaded and reports it to the view model
+    /// (MediaService.CompressVideo works only here); the device keeps the recording as it is, so the file is a copy.
     /// </summary>
     [MvxActivityPresentation]
     [Activity(Theme = "@style/AppTheme", ScreenOrientation = ScreenOrientation.Portrait)]
