@@ -12,17 +12,19 @@ namespace CloudFunctions
 {
     /// <summary>
     /// The file: { "collections": { "path": [ { fields }, ... ] }, "accounts": [ { "uid", "email", "password",
-    /// "user": { the fields of users/{uid} } } ] }. The database and the sign-in service each read it when made.
+    /// "user": { the fields of users/{uid} } } ] }, read once; the database and the sign-in service each load their part when made.
     /// </summary>
     internal sealed class BackendData
     {
+        private static readonly Lazy<BackendData> _file = new Lazy<BackendData>(Read);
+
         public Dictionary<string, List<Dictionary<string, object>>> Collections { get; set; } = new Dictionary<string, List<Dictionary<string, object>>>();
 
         public List<Account> Accounts { get; set; } = new List<Account>();
 
         internal static void Load(IFirestore db)
         {
-            var data = Read();
+            var data = _file.Value;
             foreach (var collection in data.Collections)
             {
                 foreach (var document in collection.Value)
@@ -38,7 +40,7 @@ namespace CloudFunctions
 
         internal static void Load(InMemoryAuth auth)
         {
-            foreach (var account in Read().Accounts)
+            foreach (var account in _file.Value.Accounts)
             {
                 auth.AddAccount(account.Uid, account.Email, account.Password);
             }
