@@ -274,6 +274,7 @@ namespace CyteRel.Core.Authentication
                 Uri imageUrl = await _storage.UploadProfilePicture(User.ProfilePictureFilePath);
                 if (imageUrl == null)
                 {
+                    User = null;
                     return;
                 }
                 User.PhotoURL = imageUrl.ToString();
@@ -282,6 +283,10 @@ namespace CyteRel.Core.Authentication
             if (await _network.CreateUserDocumentOnRegistration(User))
             {
                 IdentifyUserRegistration(User);
+            }
+            else
+            {
+                User = null;
             }
         }
 
@@ -311,9 +316,8 @@ namespace CyteRel.Core.Authentication
             if (await _network.CheckIfDocumentExists("users", user.Uid))
             {
                 User = await _network.GetCurrentUserDocument();
-                // && binds tighter than ||. The picture is refetched when the stored URL is null
-                // or does not respond, and CheckIfImageUrlIsBroken also treats null as broken.
-                if (User != null && User.PhotoURL == null || CheckIfImageUrlIsBroken(User?.PhotoURL))
+                // The picture is refetched when the stored URL is null or does not respond.
+                if (User != null && (User.PhotoURL == null || CheckIfImageUrlIsBroken(User.PhotoURL)))
                 {
                     // For example, a profile PhotoUrl P becomes P?access_token=<token>&type=large.
                     string photoUrl = user.PhotoUrl.ToString() + $"?access_token={_facebookAccessToken}&type=large";
@@ -508,7 +512,7 @@ namespace CyteRel.Core.Authentication
         private async Task<string> GetAndStoreProfilePictureInStorage(string locPhotoUrl)
         {
             byte[] pictureData = await ImageDownloader.DownloadImageFromUrl(locPhotoUrl);
-            return (await _storage.UploadProfilePicture(pictureData)).ToString();
+            return (await _storage.UploadProfilePicture(pictureData))?.ToString();
         }
 
         /// <summary>
