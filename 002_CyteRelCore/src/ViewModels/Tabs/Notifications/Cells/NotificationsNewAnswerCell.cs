@@ -124,6 +124,7 @@ namespace CyteRel.Core.ViewModels.Tabs.Notifications.Cells
             // Notif is the same object with a changed field, so its change must be raised
             // explicitly for bindings to re-read it.
             await RaisePropertyChanged(() => Notif);
+            await RaisePropertyChanged(() => AnswerStatus);
 
             // SearchResult, artist and location may be null here, unlike in the YouTube command,
             // so the traits use null-conditional access.
