@@ -40,6 +40,7 @@ namespace CyteRel.Core.ViewModels.Tabs.Record.ViewModels
         private DateTime? _date;
         private HTTVideoPost _post;
         private EVideoCompressionStatus _videoCompressionStatus;
+        private bool _isPostWaitingForCompression;
         private string _displayVideoPath;
 
         //Commands
@@ -200,9 +201,9 @@ namespace CyteRel.Core.ViewModels.Tabs.Record.ViewModels
                 RaisePropertyChanged(() => VideoCompressionStatus);
 
 
-                // A Failed status restarts compression. If it fails again, it retries again, with
-                // no limit on the number of attempts.
-                if (value == EVideoCompressionStatus.Failed)
+                // A Failed status restarts compression, unless a post is waiting for it; then the
+                // post reports the failure instead.
+                if (value == EVideoCompressionStatus.Failed && !_isPostWaitingForCompression)
                     CompressVideo().Forget();
             }
         }
@@ -385,8 +386,9 @@ namespace CyteRel.Core.ViewModels.Tabs.Record.ViewModels
         private async Task CompressVideo()
         {
             // This guard stops duplicate runs while one is Started or after it is Completed. It
-            // also does nothing in edit mode, where no video path is set.
-            if (VideoCompressionStatus == EVideoCompressionStatus.Completed || VideoCompressionStatus == EVideoCompressionStatus.Started || string.IsNullOrEmpty(_videoPath))
+            // also does nothing in edit mode, where no video path is set, and on Android, where
+            // the screen compresses and reports through UpdateCompression.
+            if (PlatformIsDroid || VideoCompressionStatus == EVideoCompressionStatus.Completed || VideoCompressionStatus == EVideoCompressionStatus.Started || string.IsNullOrEmpty(_videoPath))
                 return;
 
             // A GUID suffix gives each attempt a fresh output file next to the source, so retries
@@ -468,11 +470,21 @@ namespace CyteRel.Core.ViewModels.Tabs.Record.ViewModels
             {
                 Dialogs.ShowLoading("Uploading...");
 
-                // This waits in 100 ms steps until compression reports Completed. A Failed status
-                // restarts compression through the setter, and if compression never completes,
-                // this loop never ends.
-                while(VideoCompressionStatus != EVideoCompressionStatus.Completed)//Waits for compression to finish
+                // Compression is started here if it is not running, then this waits in 100 ms
+                // steps while it runs. If it does not complete, the upload is reported as failed.
+                _isPostWaitingForCompression = true;
+                if (VideoCompressionStatus != EVideoCompressionStatus.Completed && VideoCompressionStatus != EVideoCompressionStatus.Started)
+                    await CompressVideo();
+
+                while(VideoCompressionStatus == EVideoCompressionStatus.Started)//Waits for compression to finish
                     await Task.Delay(100);
+
+                if (VideoCompressionStatus != EVideoCompressionStatus.Completed)
+                {
+                    AnalyticsHelper.TrackEvent(EAnalyticsEvent.Post_Uploading_Failed, PostTrackingProperties);
+                    Dialogs.ShowSuccessToast(false, "Something went wrong uploading your post!", 3.0f);
+                    return;
+                }
 
                 var uploadSuccess = await _network.CreatePost(videoPost, _compressedVideoPath, ThumbnailByteArray);
 
@@ -509,6 +521,7 @@ namespace CyteRel.Core.ViewModels.Tabs.Record.ViewModels
             }
             finally
             {
+                _isPostWaitingForCompression = false;
                 Dialogs.HideLoading(); // Backup
             }
         }
