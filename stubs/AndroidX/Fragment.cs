@@ -289,6 +289,11 @@ namespace AndroidX.Fragment.App
             DismissInternal();
         }
 
+        public void DismissAllowingStateLoss()
+        {
+            DismissInternal();
+        }
+
         /// <summary>
         /// The dialog comes first, so OnCreateView can reach it; the fragment's view becomes its content.
         /// </summary>

@@ -28,6 +28,13 @@ namespace CyteRel.Droid.Custom.Dialogs.Controls
         {
             base.OnViewCreated(view, savedInstanceState);
 
+            // Config is not kept when the system recreates the fragment, so the dialog is closed.
+            if (Config == null)
+            {
+                DismissAllowingStateLoss();
+                return;
+            }
+
             var titleTextView = View.FindViewById<TextView>(Resource.Id.alertTitle);
             // Each view is optional in the layout, and a missing id is simply skipped.
             if (titleTextView != null)
