@@ -61,6 +61,7 @@ namespace CyteRel.Droid.Services
                 (imageWidth, imageHeight) = GetImageSizeFromByteArray(imageData);
             }
 
+            mediaMetadataRetriever.Release();
             return (imageData, imageWidth, imageHeight);
         }
 
