@@ -91,7 +91,7 @@ namespace CyteRel.Droid
             _previousTabPosition = _tabPosition;
             _tabPosition = position;
 
-            if (ViewModel.Tabs.Count + 1 > position)
+            if (ViewModel.Tabs.Count > position)
             {
                 // The tab bar is hidden while Record is selected and shown again on any other tab.
                 if (ViewModel.Tabs[position] == ETabs.RECORD)
