@@ -26,8 +26,8 @@ namespace CyteRel.Droid.Utils.Binding
             {
                 if(target is AppCompatTextView textView)
                 {
-                    // The text must contain a bullet at index 3 or later, or SetSpan throws for a
-                    // bad range.
+                    // Without a bullet at index 3 or later, no span is set and the text is shown
+                    // uncoloured.
                     var startIndex = postAnswer.IndexOf("•");
 
                     var span = new SpannableString(postAnswer);
@@ -40,7 +40,8 @@ namespace CyteRel.Droid.Utils.Binding
                     var B = Color.GetBlueComponent(destColor);
 
                     var color = new ForegroundColorSpan(Color.Rgb(R, G, B));
-                    span.SetSpan(color, 3, startIndex, SpanTypes.ExclusiveExclusive);
+                    if (startIndex >= 3)
+                        span.SetSpan(color, 3, startIndex, SpanTypes.ExclusiveExclusive);
 
                     textView.TextFormatted = span;
                     textView.MovementMethod = new Android.Text.Method.LinkMovementMethod();
