@@ -33,6 +33,13 @@ namespace CyteRel.Droid.Custom.Dialogs.Controls
         {
             base.OnViewCreated(view, savedInstanceState);
 
+            // Config is not kept when the system recreates the fragment, so the dialog is closed.
+            if (this.Config == null)
+            {
+                DismissAllowingStateLoss();
+                return;
+            }
+
             var titleTextView = this.View.FindViewById<TextView>(Resource.Id.alertTitle);
             if (titleTextView != null)
                 titleTextView.Text = this.Config.Title;

@@ -18,6 +18,12 @@ namespace CyteRel.Droid.Custom.Dialogs.Fragments
 
         public override Dialog OnCreateDialog(Bundle savedInstanceState)
         {
+            // Config is not kept when the system recreates the fragment, so the dialog is closed.
+            if (Config == null)
+            {
+                DismissAllowingStateLoss();
+                return base.OnCreateDialog(savedInstanceState);
+            }
             var dialog = CreateDialog(Config);
             SetDialogDefaults(dialog);
             return dialog;
