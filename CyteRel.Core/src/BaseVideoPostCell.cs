@@ -466,11 +466,11 @@ namespace CyteRel.Core
                 // someone else's post leaves the admin's count alone.
                 if (Post.IsMine)
                 {
-                    var identifyDit = new Segment.Model.Traits
+                    var identifyDict = new Segment.Model.Traits
                     {
                         {AnalyticsTags.AmountOfPosts, AuthUser.Instance.User.PostsCount - 1},
                     };
-                    AnalyticsHelper.Identify(identifyDit);
+                    AnalyticsHelper.Identify(identifyDict);
                 }
                 
                 var success = await _network.DeletePost(Post.DocId);

@@ -112,12 +112,12 @@ namespace CyteRel.Core
         {
             // Despite the name, success only picks the colour: BtnCorrect when true, BtnIncorrect
             // when false.
-            var detectCol = success ? Colors.BtnCorrect : Colors.BtnIncorrect;
+            var backgroundColor = success ? Colors.BtnCorrect : Colors.BtnIncorrect;
 
             var config = new ToastConfig(message)
             {
                 Position = ToastPosition.Top,
-                BackgroundColor = detectCol,
+                BackgroundColor = backgroundColor,
                 Duration = TimeSpan.FromSeconds(duration),
             };
             // The action button is added only when both the callback and its label are given.

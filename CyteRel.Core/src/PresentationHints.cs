@@ -17,18 +17,18 @@ namespace CyteRel.Core
 
 		private const string ValuePresentedModally = "PresentModally";
 		private const string ValuePresentInModal = "PresentInModal";
-		private const string ValueReplaceModel = "ReplaceModal";
+		private const string ValueReplaceModal = "ReplaceModal";
 
 		/// <summary>
 		/// Three modes share one key, so a request can carry only one of them.
 		/// </summary>
 		public static MvxBundle PresentModally => BundleForKeyValue(KeyPresentationMode, ValuePresentedModally);
 		public static MvxBundle PresentInModal => BundleForKeyValue(KeyPresentationMode, ValuePresentInModal);
-		public static MvxBundle ReplaceModal => BundleForKeyValue(KeyPresentationMode, ValueReplaceModel);
+		public static MvxBundle ReplaceModal => BundleForKeyValue(KeyPresentationMode, ValueReplaceModal);
 
 		public static bool IsPresentedModally(this MvxViewModelRequest viewModelRequest) => viewModelRequest.ContainsPresentationValue(KeyPresentationMode, ValuePresentedModally);
 		public static bool IsPresentedInModal(this MvxViewModelRequest viewModelRequest) => viewModelRequest.ContainsPresentationValue(KeyPresentationMode, ValuePresentInModal);
-		public static bool IsReplaceModal(this MvxViewModelRequest viewModelRequest) => viewModelRequest.ContainsPresentationValue(KeyPresentationMode, ValueReplaceModel);
+		public static bool IsReplaceModal(this MvxViewModelRequest viewModelRequest) => viewModelRequest.ContainsPresentationValue(KeyPresentationMode, ValueReplaceModal);
 
 		/// <summary>
 		/// The key is checked first so the indexer never throws on a request without it.

@@ -276,9 +276,9 @@ namespace CyteRel.Core.ViewModels.Authentication
                 // exists; a null result discards it again.
                 AuthUser.Instance.SetUserForRegistration(newUser);
 
-                var user = await _auth.SignUpWithEmail(TxtEmail, TxtPassword);
+                var result = await _auth.SignUpWithEmail(TxtEmail, TxtPassword);
 
-                if (user == null)
+                if (result == null)
                     AuthUser.Instance.RemoveUserForRegistration();
             }
             catch (Exception ex)

@@ -34,7 +34,7 @@ namespace CyteRel.Core.ViewModels.Tabs
 
         private MvxObservableCollection<INotification> _items = new MvxObservableCollection<INotification>();
 
-        // I had to cache it because GetNotifications() method uses query.Limit.To, so to 
+        // I had to cache it because GetNotifications() method uses query.LimitTo, so to 
         // know which is the last post to start the next query at you have to do another time the same
         // request, which is too taxing on the database. Hence the field.
         private List<HTTNotificationNewAnswer> _notifs;

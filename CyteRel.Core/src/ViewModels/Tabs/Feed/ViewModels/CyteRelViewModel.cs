@@ -23,7 +23,7 @@ namespace CyteRel.Core.ViewModels.Tabs.Feed.ViewModels
 
         HTTVideoPost _post;
         MvxObservableCollection<ICyteRelCell> _items = new MvxObservableCollection<ICyteRelCell>();
-        bool _isFetchingResults;
+        bool _isSearchRunning;
 
         protected override EAnalyticsScreen AnalyticsScreen => EAnalyticsScreen.Hack_The_Track;
 
@@ -83,14 +83,14 @@ namespace CyteRel.Core.ViewModels.Tabs.Feed.ViewModels
             }
         }
 
-        bool _isFetching;
+        bool _isFetchingResults;
         public bool IsFetchingResults
         {
-            get => _isFetching;
+            get => _isFetchingResults;
             set
             {
-                if (_isFetching == value) return;
-                _isFetching = value;
+                if (_isFetchingResults == value) return;
+                _isFetchingResults = value;
                 RaisePropertyChanged(() => IsFetchingResults);
             }
         }
@@ -114,17 +114,17 @@ namespace CyteRel.Core.ViewModels.Tabs.Feed.ViewModels
             {
                 // Drops a search that arrives while one is still running instead of queuing it, so
                 // the latest query may be skipped if typing resumes mid-fetch.
-                if (_isFetchingResults)
+                if (_isSearchRunning)
                     return;
                 try
                 {
-                    _isFetchingResults = true;
+                    _isSearchRunning = true;
                     await FetchYouTubeResults(query);
                 }
                 finally
                 {
                     // Cleared in finally so a failed fetch does not block every later search.
-                    _isFetchingResults = false;
+                    _isSearchRunning = false;
                 }
             }));
         }
