@@ -52,10 +52,8 @@ namespace CyteRel.Core
         {
             return await Utils.Fetch(async () => 
             {
-                var user = await CrossFirebaseAuth.Current.Instance
+                return await CrossFirebaseAuth.Current.Instance
                     .CreateUserWithEmailAndPasswordAsync(email, password);
-                
-                return user;   
             });
         }
 

@@ -19,7 +19,7 @@ namespace CyteRel.Core
         {
             // Converts every document in the snapshot; documents that do not map to T follow
             // ToObjects behaviour.
-            return snapshot.ToObjects<T>().Cast<T>().ToList();
+            return snapshot.ToObjects<T>().ToList();
         }
 		
 		internal static HTTVideoPost CheckLikeAndFavorite(this HTTVideoPost post)

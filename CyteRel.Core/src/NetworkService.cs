@@ -59,10 +59,10 @@ namespace CyteRel.Core
         public async Task<bool> CheckIfDocumentExists(string collection, string docId)
             => await Utils.Fetch(async () =>
             {
-                var userRef = await _db.GetCollection(collection)
+                var snapshot = await _db.GetCollection(collection)
                     .GetDocument(docId)
                     .GetDocumentAsync();
-                return userRef.Exists;
+                return snapshot.Exists;
             });
 
         public async Task<bool> CreateUserDocumentOnRegistration(HTTUser user)
@@ -297,8 +297,7 @@ namespace CyteRel.Core
             => Utils.Fetch(async () =>
                 {
                     var result = await query.GetDocumentsAsync();
-                    var notifications = result.ToListOfType<HTTNotificationNewAnswer>();
-                    return notifications;
+                    return result.ToListOfType<HTTNotificationNewAnswer>();
                 }
             );
 
@@ -332,16 +331,16 @@ namespace CyteRel.Core
             {
                 // Text answers use their text. Video answers use the search result's title and id,
                 // and the id is left empty for text answers.
-                var times = notif.IsTextAnswer ? notif.Answer.Text : notif.Answer.SearchResult.VideoTitle;
-                var answerVideoSrc = notif.IsTextAnswer ? "" : notif.Answer.SearchResult.VideoId;
+                var answerText = notif.IsTextAnswer ? notif.Answer.Text : notif.Answer.SearchResult.VideoTitle;
+                var answerVideoId = notif.IsTextAnswer ? "" : notif.Answer.SearchResult.VideoId;
 
                 var answer = new HTTPostAnswer
                 {
                     AnswerId = notif.Answer.AnswerId,
                     AnswererUid = notif.FromUser.UserId,
                     AnswererDisplayName = notif.FromUser.DisplayName,
-                    AnswerText = times,
-                    VideoId = answerVideoSrc,
+                    AnswerText = answerText,
+                    VideoId = answerVideoId,
                     DateAnswered = notif.DateCreated
                 };
 

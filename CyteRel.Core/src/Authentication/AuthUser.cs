@@ -221,7 +221,7 @@ namespace CyteRel.Core.Authentication
                 if (snapshot != null)
                 {
                     // Own posts are identified by document id rather than by a field.
-                    PostIds = snapshot.Documents.Select(x => x.Id).Cast<string>().ToList();
+                    PostIds = snapshot.Documents.Select(x => x.Id).ToList();
                 }
             });
         }

@@ -227,8 +227,7 @@ namespace CyteRel.Core.ViewModels.Tabs
                     return null;
                 }
 
-                var mediaFile = await CrossMedia.Current.PickVideoAsync();
-                return mediaFile;
+                return await CrossMedia.Current.PickVideoAsync();
             }
             finally
             {

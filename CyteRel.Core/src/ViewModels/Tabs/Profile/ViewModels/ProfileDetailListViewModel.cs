@@ -194,8 +194,7 @@ namespace CyteRel.Core.ViewModels.Tabs.Profile.ViewModels
         #region Creating the Cells
         private MvxObservableCollection<ProfileDetailListCell> CreateCellItemsFor(List<HTTVideoPost> posts)
         {
-            var cellItems = posts.Select(n => new ProfileDetailListCell(_network, _navigation, _auth, _messenger, n));
-            return cellItems.ToObservableCollection();
+            return posts.Select(n => new ProfileDetailListCell(_network, _navigation, _auth, _messenger, n)).ToObservableCollection();
         }
         #endregion
 
