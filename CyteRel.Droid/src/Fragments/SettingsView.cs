@@ -24,11 +24,10 @@ namespace CyteRel.Droid.Fragments
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = base.OnCreateView(inflater, container, savedInstanceState);
+            base.OnCreateView(inflater, container, savedInstanceState);
             // The layout is inflated through the MvvmCross binding inflater so bindings to
             // SettingsViewModel apply; the base view is discarded.
-            var ignore = this.BindingInflate(Resource.Layout.settingsview, container, false);
-            return ignore;
+            return this.BindingInflate(Resource.Layout.settingsview, container, false);
         }
 
 		private bool _wasVisible;

@@ -18,11 +18,11 @@ namespace CyteRel.Droid.Custom.ScrollListeners
             var visibleItemCount = recyclerView.ChildCount;
             // Throws if no adapter is set.
             var totalItemCount = recyclerView.GetAdapter().ItemCount;
-            var lmlmanager = recyclerView.GetLayoutManager() as LinearLayoutManager;
+            var layoutManager = recyclerView.GetLayoutManager() as LinearLayoutManager;
 
-            if (lmlmanager!=null)
+            if (layoutManager!=null)
             {
-                var pastVisibleItems = lmlmanager.FindFirstVisibleItemPosition();
+                var pastVisibleItems = layoutManager.FindFirstVisibleItemPosition();
                 if (visibleItemCount + pastVisibleItems >= totalItemCount)
                 {
                     // Throws if no handler is subscribed, and passes null as the event arguments.

@@ -27,7 +27,7 @@ namespace CyteRel.Droid.Utils.Binding
                             Duration = 1000,
                             StartOffset = 0,
                             RepeatMode = RepeatMode.Reverse,
-                            RepeatCount = -1
+                            RepeatCount = Animation.Infinite
                         };
 
                         layout.StartAnimation(anim);

@@ -28,7 +28,7 @@ namespace CyteRel.Droid.Utils.Binding
                 {
                     // Without a bullet at index 3 or later, no span is set and the text is shown
                     // uncoloured.
-                    var startIndex = postAnswer.IndexOf("•");
+                    var bulletIndex = postAnswer.IndexOf("•");
 
                     var span = new SpannableString(postAnswer);
 
@@ -39,9 +39,9 @@ namespace CyteRel.Droid.Utils.Binding
                     var G = Color.GetGreenComponent(destColor);
                     var B = Color.GetBlueComponent(destColor);
 
-                    var color = new ForegroundColorSpan(Color.Rgb(R, G, B));
-                    if (startIndex >= 3)
-                        span.SetSpan(color, 3, startIndex, SpanTypes.ExclusiveExclusive);
+                    var colorSpan = new ForegroundColorSpan(Color.Rgb(R, G, B));
+                    if (bulletIndex >= 3)
+                        span.SetSpan(colorSpan, 3, bulletIndex, SpanTypes.ExclusiveExclusive);
 
                     textView.TextFormatted = span;
                     textView.MovementMethod = new Android.Text.Method.LinkMovementMethod();

@@ -41,7 +41,7 @@ namespace CyteRel.Droid.Utils.Binding
                             Duration = 1000,
                             StartOffset = 0,
                             RepeatMode = RepeatMode.Reverse,
-                            RepeatCount = -1
+                            RepeatCount = Animation.Infinite
                         };
                         imageView.StartAnimation(anim);
                         drawableResource = Resource.Drawable.ic_record_red;

@@ -35,9 +35,7 @@ namespace CyteRel.Droid.Utils.TemplateSelectors
         {
             if (forItemObject is ProfileDetailListCell profileDetail)
             {
-                var eProfileDetailCellType = profileDetail.EProfileDetailCellType;
-
-                switch (eProfileDetailCellType)
+                switch (profileDetail.EProfileDetailCellType)
                 {
                     case EProfileDetailCellType.ANSWER_TEXT:
                         return 2;

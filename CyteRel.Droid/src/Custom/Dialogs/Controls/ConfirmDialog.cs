@@ -92,9 +92,7 @@ namespace CyteRel.Droid.Custom.Dialogs.Controls
             
             // ContextCompat returns a packed ARGB int, which is wrapped in a Color here.
             var colorResource = ContextCompat.GetColor(this.Context, colorId);
-            var color = new Color(colorResource);
-
-            return color;
+            return new Color(colorResource);
         }
     }
 }

@@ -233,12 +233,12 @@ public class ExoPlayerViewHolder : MvxRecyclerViewHolder
         });
     }
 
-    private void UpdatePlayTime( long duration )
+    private void UpdatePlayTime( long position )
     {
         // Zero or negative positions leave the text as it is.
-        if( duration > 0 )
+        if( position > 0 )
         {
-            var playTime = TimeSpan.FromMilliseconds( (double) duration );
+            var playTime = TimeSpan.FromMilliseconds( (double) position );
             // The colon must be escaped in a custom TimeSpan format. For example, 75000 ms shows
             // as "01:15".
             _playTimeTextView.Text = playTime.ToString( "mm\\:ss" );
