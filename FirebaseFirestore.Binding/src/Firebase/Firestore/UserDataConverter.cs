@@ -81,16 +81,16 @@ namespace Firebase.Firestore
             // attribute exactly, or the method lookup fails at run time.
             const string __id = "parseMergeData.(Ljava/lang/Object;Lcom/google/firebase/firestore/model/mutation/FieldMask;)Lcom/google/firebase/firestore/core/UserData$ParsedSetData;";
 
-            var __a = stackalloc global::Java.Interop.JniArgumentValue [2];
+            var __args = stackalloc global::Java.Interop.JniArgumentValue [2];
             // A null input is sent as a null Java reference; how a null document is rejected is
             // left to the Java side.
-            __a [0] = new global::Java.Interop.JniArgumentValue ((input == null) ? IntPtr.Zero : input.Handle);
+            __args [0] = new global::Java.Interop.JniArgumentValue ((input == null) ? IntPtr.Zero : input.Handle);
             // A null field mask is passed as is; the cast to Java.Lang.Object is needed to reach
             // Handle through the binding type.
-            __a [1] = new global::Java.Interop.JniArgumentValue ((fieldMask == null) ? IntPtr.Zero : ((global::Java.Lang.Object) fieldMask).Handle);
+            __args [1] = new global::Java.Interop.JniArgumentValue ((fieldMask == null) ? IntPtr.Zero : ((global::Java.Lang.Object) fieldMask).Handle);
             // Dispatch goes through the abstract-method path, so the call always reaches the Java
             // implementation directly and is never routed through a managed override.
-            var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __a);
+            var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
             // TransferLocalRef hands the returned local reference to the wrapper, which takes
             // ownership of it; the reference must not be deleted here as well.
             return global::Java.Lang.Object.GetObject<global::Com.Google.Firebase.Firestore.Core.UserData.ParsedSetData> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -102,9 +102,9 @@ namespace Firebase.Firestore
         {
             const string __id = "parseSetData.(Ljava/lang/Object;)Lcom/google/firebase/firestore/core/UserData$ParsedSetData;";
 
-            var __a = stackalloc global::Java.Interop.JniArgumentValue [1];
-            __a [0] = new global::Java.Interop.JniArgumentValue ((input == null) ? IntPtr.Zero : input.Handle);
-            var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __a);
+            var __args = stackalloc global::Java.Interop.JniArgumentValue [1];
+            __args [0] = new global::Java.Interop.JniArgumentValue ((input == null) ? IntPtr.Zero : input.Handle);
+            var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
             return global::Java.Lang.Object.GetObject<global::Com.Google.Firebase.Firestore.Core.UserData.ParsedSetData> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
         }
 

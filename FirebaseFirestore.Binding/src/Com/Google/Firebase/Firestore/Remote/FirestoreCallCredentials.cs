@@ -54,10 +54,10 @@ namespace Com.Google.Firebase.Firestore.Remote
             // Construction is split into start and finish so the Java constructor runs against a
             // peer whose managed type is known; passing GetType() lets subclasses map to their own
             // Java class.
-            var __rm = _members.InstanceMethods.StartCreateInstance("(Lcom/google/firebase/firestore/auth/CredentialsProvider;)V", GetType(), __args);
+            var __r = _members.InstanceMethods.StartCreateInstance("(Lcom/google/firebase/firestore/auth/CredentialsProvider;)V", GetType(), __args);
             // The new local reference is handed to this object, which turns it into its own
             // handle, so it must not be released separately.
-            SetHandle(__rm.Handle, JniHandleOwnership.TransferLocalRef);
+            SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance("(Lcom/google/firebase/firestore/auth/CredentialsProvider;)V", this, __args);
         }
 

@@ -43,8 +43,8 @@ namespace Com.Google.Firebase.Firestore.Util {
 				// This allocates the Java object for GetType(), so a managed subclass gets its own
 				// Java type. The handle is attached before FinishCreateInstance runs the Java
 				// constructor.
-				var __o = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
-				SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 			} finally {
 			}
