@@ -10,6 +10,7 @@ using CyteRel.Core.Models;
 using CyteRel.Core.ViewModels.Tabs.Record.ViewModels;
 using CyteRel.Droid;
 using Plugin.CloudFirestore;
+using Wonderkiln.CameraKitLib;
 using Xunit;
 
 namespace CyteRel.Tests
@@ -96,8 +97,8 @@ namespace CyteRel.Tests
             Assert.Contains($"playerView PlayerView video {post.VideoInfo.VideoURL} playing", screen);
             Assert.Equal(File.ReadAllBytes(video), File.ReadAllBytes(LocalPath(post.VideoInfo.VideoURL)));
             Assert.Equal(post.VideoInfo.ThumbnailURL, TopRowThumbnail(device));
-            Assert.Equal((720, 1280), PngSize(LocalPath(post.VideoInfo.ThumbnailURL)));
-            Assert.Equal((720f, 1280f), (post.VideoInfo.ThumbnailWidth, post.VideoInfo.ThumbnailHeight));
+            Assert.Equal((CameraView.PictureWidth, CameraView.PictureHeight), PngSize(LocalPath(post.VideoInfo.ThumbnailURL)));
+            Assert.Equal((CameraView.PictureWidth, CameraView.PictureHeight), (post.VideoInfo.ThumbnailWidth, post.VideoInfo.ThumbnailHeight));
             Assert.Equal(new DateTime(2026, 11, 30), post.VideoInfo.Date);
             Assert.Null(post.VideoInfo.SimpleLocation);
             device.Item("feed_list", 0, "feed_more");
