@@ -19,15 +19,14 @@ namespace CyteRel.Core
                 {
                     AuthUser.Instance.Initialize(CrossFirebaseAuth.Current.Instance.CurrentUser);
                 }
-                
-                // If anything above throws, this subscription is skipped and later auth changes go
-                // unobserved.
-                CrossFirebaseAuth.Current.Instance.AuthState += OnAuthStateChanged;
             }
             catch
             {
                 AuthUser.Instance.SignOut();    // We need to Sign out to make sure user is cleared.
             }
+
+            // Subscribed even when the restore above fails, so later auth changes are observed.
+            CrossFirebaseAuth.Current.Instance.AuthState += OnAuthStateChanged;
         }
         
         public async Task<IAuthResult> SignInWithEmail(string email, string password)
