@@ -38,14 +38,14 @@ namespace CyteRel.Droid.Utils.TemplateSelectors
                 switch (profileDetail.EProfileDetailCellType)
                 {
                     case EProfileDetailCellType.ANSWER_TEXT:
-                        return 2;
+                        return 1;
 
                     case EProfileDetailCellType.ANSWER_YOUTUBE:
                         return 3;
                 }
 
-                // Every cell type not listed here, DEFAULT included, gets view type 1.
-                return 1;
+                // Every cell type not listed here, DEFAULT included, gets view type 2.
+                return 2;
             }
 
             // Items that are not profile detail cells get -1, which has no layout case of its own.
