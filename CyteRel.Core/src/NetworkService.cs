@@ -418,11 +418,20 @@ namespace CyteRel.Core
                         if (answer.FromUserId == null)
                             continue;
 
-                        // User documents are read one at a time, once per answer. A missing user
-                        // document throws here, and no sign-out callback is passed.
-                        var userData = await GetCurrentUserDocumentWithId(answer.FromUserId);
+                        // User documents are read one at a time, once per answer. A sender without a
+                        // user document (a deleted account) leaves the answer without user information.
+                        HTTUser userData = null;
+                        try
+                        {
+                            userData = await GetCurrentUserDocumentWithId(answer.FromUserId);
+                        }
+                        catch (Exception)
+                        {
+                        }
 
                         answer.ShowStatusButtons = canEditPost;
+                        if (userData == null)
+                            continue;
                         answer.UserInformation = new HTTSimpleUser
                         {
                             UserId = userData.UserId,

@@ -47,6 +47,13 @@ namespace CyteRel.Tests
             TestApp.Device.Tab(1);
             Assert.Equal(new[] { "Hacker Four has given an answer on a post you made." }, TestApp.Texts("notification_activity"));
             Assert.Equal(new[] { "Is Lighthouse Keeper what you are looking for?" }, TestApp.Texts("notification_answer"));
+
+            // The answer stays listed, and can be marked, once its sender's account is gone.
+            await CrossCloudFirestore.Current.Instance.GetCollection("users").GetDocument((string)answer["fromUserId"]).DeleteDocumentAsync();
+            TestApp.Device.Tab(0);
+            TestApp.Device.Item("feed_list", 0, "feed_answers");
+            Assert.Equal(new[] { "Lighthouse Keeper" }, TestApp.Texts("answers_text"));
+            Assert.Contains("btn_correct", TestApp.Screen);
         }
 
         [Fact]
